@@ -1,0 +1,9 @@
+namespace ALRELIA.GP.Main.Features.AllInOne
+{
+    /// <summary>
+    /// All-in-one module post save event handler delegate.
+    /// </summary>
+    /// <param name="sender">Sending object.</param>
+    /// <param name="e">Event arguments.</param>
+    public delegate void PostSaveEventHandler(object sender, System.EventArgs e);
+}

@@ -1,0 +1,8 @@
+namespace ALRELIA.GP.Web.SolreNo
+{
+    public interface IInfo
+    {
+        string GetLocationCode();
+        string GetScannerSerialNumber();
+    }
+}

@@ -1,0 +1,11 @@
+using ALRELIA.GP.Common;
+
+namespace ALRELIA.GP.gpFile
+{
+    /// <summary>
+    /// Holds no members, so nothing in the upload path depends on it.
+    /// </summary>
+    class Error
+    {
+    }
+}

@@ -1,0 +1,10 @@
+namespace ALRELIA.GP.gpFile
+{
+    /// <summary>
+    /// Holds no members, so nothing in the upload path depends on it.
+    /// </summary>
+    class Fendevo
+    {
+
+    }
+}
