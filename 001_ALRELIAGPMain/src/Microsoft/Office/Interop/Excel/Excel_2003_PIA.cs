@@ -116,6 +116,16 @@ namespace Microsoft.Office.Interop.Excel
 		void SaveAs([In, Optional, MarshalAs(UnmanagedType.Struct)] object Filename, [In, Optional, MarshalAs(UnmanagedType.Struct)] object FileFormat, [In, Optional, MarshalAs(UnmanagedType.Struct)] object Password, [In, Optional, MarshalAs(UnmanagedType.Struct)] object WriteResPassword, [In, Optional, MarshalAs(UnmanagedType.Struct)] object ReadOnlyRecommended, [In, Optional, MarshalAs(UnmanagedType.Struct)] object CreateBackup, [In, Optional, DefaultParameterValue(XlSaveAsAccessMode.xlNoChange)] XlSaveAsAccessMode AccessMode, [In, Optional, MarshalAs(UnmanagedType.Struct)] object ConflictResolution, [In, Optional, MarshalAs(UnmanagedType.Struct)] object AddToMru, [In, Optional, MarshalAs(UnmanagedType.Struct)] object TextCodepage, [In, Optional, MarshalAs(UnmanagedType.Struct)] object TextVisualLayout, [In, Optional, MarshalAs(UnmanagedType.Struct)] object Local);
 	}
 
+	/// <summary>
+	/// The workbook as Workbooks.Add returns it; its members are those of _Workbook.
+	/// </summary>
+	[Guid("000208DA-0000-0000-C000-000000000046")]
+	[ComImport()]
+	[TypeIdentifier()]
+	public interface Workbook : _Workbook
+	{
+	}
+
 	[TypeIdentifier()]
 	[Guid("000208D7-0000-0000-C000-000000000046")]
 	[ComImport()]
