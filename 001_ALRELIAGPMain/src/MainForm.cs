@@ -37,6 +37,7 @@ using ALRELIA.GP.Main.Features.Wizard;
 using ALRELIA.GP.Main.Properties;
 using TIS.Imaging;
 using ALRELIA.GP.Main.Custom_Controls;
+using ALRELIA.GP.Web.SolreNo.Interfaces;
 using Config = ALRELIA.GP.Common.Config;
 using LPManager = ALRELIA.GP.gpIsiDevice.LPManager;
 
@@ -210,9 +211,12 @@ namespace ALRELIA.GP.Main
 
 			InitializeComponent();
 
+			if (Environment.OSVersion.Platform == PlatformID.Win32NT)
+			{
 			Type t = Type.GetTypeFromProgID("Shell.Application");
 			object o = Activator.CreateInstance(t);
 			t.InvokeMember("MinimizeAll", BindingFlags.InvokeMethod, null, o, null);
+			}
 		}
 
 		private void Form1_Load(object sender, EventArgs e)

@@ -682,6 +682,16 @@ namespace ALRELIA.GP.Web.SolreNo
         [EnumMember]
         Fendevo,
         [EnumMember]
-        ALRELIA
+        ALRELIA,
+        /// <summary>The GN diamond code.</summary>
+        [EnumMember]
+        GNDC,
+        // Names the callers use for the same values; the first name is the one sent.
+        FendevoID = Fendevo,
+        FendevoId = Fendevo,
+        GempID = Fendevo,
+        ALRELIACert = ALRELIA,
+        CertificationNumber = ALRELIA,
+        AlreliaCertNumber = ALRELIA
     }
 }

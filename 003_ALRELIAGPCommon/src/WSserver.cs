@@ -6,6 +6,7 @@ namespace ALRELIA.GP.Common
     public enum WSserver
     {
         Local = 0,
-        Global = 1
+        Global = 1,
+        SYDNEY = 2
     }
 }

@@ -446,5 +446,5 @@ namespace ALRELIA.GP.gpConfig
     /// Auto fall into the other branches. Reordering the members changes the default value of
     /// Original_auto_mode.
     /// </summary>
-    public enum AutoAlignMode { Centered_Symetrical, Offset_Asymetrical, Manual, Auto }
+    public enum AutoAlignMode { Centered_Symetrical, Offset_Asymetrical, Manual, Auto, Normal, TwoD_ThreeAxis, Multiple, Legacy_Algorithm, MorphOutline, COMBINED = Auto, OFFSET = Offset_Asymetrical, CENTER = Centered_Symetrical, MANUAL = Manual }
 }

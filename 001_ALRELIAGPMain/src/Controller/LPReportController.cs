@@ -10,9 +10,7 @@ using iTextSharp.text.pdf;
 using ALRELIA.GP.Logic.Managers;
 using ALRELIA.GP.Common;
 using ALRELIA.GP.gpConfig;
-using ALRELIA.GP.GPMATCH.Utils;
 using ALRELIA.GP.gpIsiDevice;
-using ALRELIA.GP.gpConfig.Model.ImageEntity;
 
 namespace ALRELIA.GP.Main.Controller
 {

@@ -170,6 +170,7 @@ namespace ALRELIA.GP.Main.Custom_Controls
             // resultsBindingSource
             // 
             this.resultsBindingSource.AllowNew = false;
+            this.resultsBindingSource.DataSource = typeof(ALRELIA.GP.Main.Custom_Controls.DisplayItem);
             // 
             // label2
             // 

@@ -296,7 +296,7 @@ namespace ALRELIA.GP.Main.Custom_Controls
                         if (item.Key.Contains("_180"))
                         {
                             dbcmd.CommandText = "\r\n                        SELECT [DiamondCode]\r\n                              ,[StoneNumber]\r\n                              ,[DateCreated]\r\n                              ,[Image2]\r\n                              ,[TotalPix2]\r\n                              ,[NbNeurons2]\r\n                              ,[NbDistinct2]\r\n                              ,[DistinctRays2]\r\n                              ,[NbBlocks82]\r\n                              ,[DistinctAngles2]\r\n                              ,[DistinctShadows2]\r\n                        FROM Fendevos WHERE DiamondCode = @diamondCode";
-                            SetParameter(dbcmd, "@diamondCode", item.Key);
+                            SetParameter(dbcmd, "@diamondCode", item.Key.Substring(0, item.Key.Length - 4));
                             // CloseConnection makes reader.Close() also close dbcon, so the shared
                             // connection has to be opened again before every query in this loop.
                             dbcon.Open();
@@ -978,6 +978,7 @@ namespace ALRELIA.GP.Main.Custom_Controls
             // Rows are numbered 1, 2, 3… in the order the dictionary enumerates its entries.
             foreach (var item in dict_results)
             {
+                if (count > maxResults) break;
                 // Re-reads the newest Fendevos row for the stone number, so each displayed field
                 // comes from a second query and not from the bucketed Result.
                 GPMATCH.GPMATCH.Result result = get_result_data(item.Key);
@@ -1008,11 +1009,11 @@ namespace ALRELIA.GP.Main.Custom_Controls
             for (int i = 0; i < findDataGridView.Rows.Count; i++)
             {
                 // Reads the LostOrStolen column, which is hidden but bound to each row's flag.
-                if ((Boolean.Parse(findDataGridView["LostorStolen", i].Value.ToString())))
+                if ((Boolean.Parse(findDataGridView["LostOrStolen", i].Value.ToString())))
                 {
                     findDataGridView.Rows[i].Selected = true;
-                    MessageBox.Show("A Lost/Stolen match was found: " + findDataGridView[1, i].Value.ToString(), "Lst/Stolen match found !!", MessageBoxButtons.OK, MessageBoxIcon.Warning);
-                    DetailsDialog dialog = new DetailsDialog(findDataGridView[1, i].Value.ToString(), true, m_IsiDeviceManager, m_CameraManager, m_AutoAlignManager, m_CaptureManager);
+                    MessageBox.Show("A Lost/Stolen match was found: " + findDataGridView[0, i].Value.ToString(), "Lst/Stolen match found !!", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    DetailsDialog dialog = new DetailsDialog(findDataGridView[0, i].Value.ToString(), true, m_IsiDeviceManager, m_CameraManager, m_AutoAlignManager, m_CaptureManager);
                     dialog.Show(this);
                     break;
                 }

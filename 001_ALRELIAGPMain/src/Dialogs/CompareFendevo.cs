@@ -14,7 +14,6 @@ using ALRELIA.GP.gpConfig;
 using ALRELIA.GP.Common;
 using ALRELIA.GP.gpIsiDevice;
 
-using ALRELIA.GP.GPMATCH.Imaging;
 
 namespace ALRELIA.GP.Main.Dialogs
 {
@@ -512,9 +511,9 @@ namespace ALRELIA.GP.Main.Dialogs
         private void AllImagesVerifyResult_CellContentClick(object sender, DataGridViewCellEventArgs e)
         {
             
-         if (e.ColumnIndex == 0)
+         if (e.ColumnIndex == 4)
             {
-              string type=this.AllImagesVerifyResult[1, e.RowIndex].Value.ToString();
+              string type=this.AllImagesVerifyResult[0, e.RowIndex].Value.ToString();
                     switch (type)
                     {
                         case "0_vs_0":

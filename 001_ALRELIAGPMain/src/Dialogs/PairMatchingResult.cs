@@ -1,5 +1,3 @@
-using ALRELIA.GP.Error;
-
 namespace ALRELIA.GP.Main.Dialogs
 {
     /// <summary>

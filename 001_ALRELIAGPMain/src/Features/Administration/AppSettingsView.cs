@@ -8,9 +8,7 @@ using ALRELIA.GP.Logic.Managers;
 using ALRELIA.GP.Main.Controller;
 using ALRELIA.GP.gpConfig;
 using ALRELIA.GP.Main.Model;
-using ALRELIA.GP.Main.Features.Common.Controls;
 using System.Data.SqlClient;
-using ALRELIA.GP.Core.Transaction.Model;
 using ALRELIA.GP.gpIsiDevice;
 
 namespace ALRELIA.GP.Main.Features.Administration

@@ -2,9 +2,6 @@ namespace ALRELIA.GP.Main.Features.AllInOne
 {
     using ALRELIA.GP.Logic;
     using System.Windows.Forms;
-    using ALRELIA.GP.Main.Export;
-    using ALRELIA.GP.Logic.Encoder;
-    using ALRELIA.GP.Logic.QualityAssurance;
     using System.Drawing.Imaging;
     using ALRELIA.GP.gpIsiDevice;
 

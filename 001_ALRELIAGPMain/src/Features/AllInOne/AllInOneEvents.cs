@@ -1,5 +1,3 @@
-using ALRELIA.GP.Logic.PO.CustomControls.Dialogs;
-
 namespace ALRELIA.GP.Main.Features.AllInOne
 {
     public class AllInOneEvents

@@ -5,13 +5,11 @@ using System.Text.RegularExpressions;
 using System.Windows.Forms;
 
 using ALRELIA.GP.Common;
-using ALRELIA.GP.Common.Utility;
 using ALRELIA.GP.gpConfig;
 using ALRELIA.GP.Logic;
 
 using ALRELIA.GP.Logic.Managers;
 using ALRELIA.GP.Logic.Helpers;
-using ALRELIA.GP.Util.Extensions;
 using ALRELIA.GP.Logic.Entities;
 using ALRELIA.GP.gpIsiDevice;
 using TIS.Imaging;
@@ -338,7 +336,7 @@ namespace ALRELIA.GP.Main.Features.AllInOne
                 // are stored with the record on Save.
                 CapturedGpImage = m_IsiDeviceManager.Fendevo(
                 ShapeName,
-                ShapeCat, out simulantScore, out fileToSave, out CaptureLaserPower,double.Parse(weightTextBox.Text.Trim()));
+                ShapeCat, ref simulantScore, ref fileToSave, ref CaptureLaserPower,double.Parse(weightTextBox.Text.Trim()));
 
               
 

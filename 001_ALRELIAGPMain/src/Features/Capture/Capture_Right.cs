@@ -5,7 +5,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.Threading;
 using System.Configuration;
-using ALRELIA.GP.Main.Forms;
 using ALRELIA.GP.Main.Features.Repair;
 using ALRELIA.GP.Logic;
 using ALRELIA.GP.Logic.Managers;
@@ -20,7 +19,6 @@ using System.Drawing.Imaging;
 using System.Text.RegularExpressions;
 using System.IO;
 using System.Linq;
-using AForge.Imaging.Filters;
 
 namespace ALRELIA.GP.Main.Features.Capture
 {

@@ -3,7 +3,6 @@ using ALRELIA.GP.Logic.Entities;
 using ALRELIA.GP.Logic.Managers;
 using ALRELIA.GP.Common;
 using ALRELIA.GP.gpConfig;
-using ALRELIA.GP.Main.Features.QDA;
 
 using System;
 using System.Windows.Forms;
@@ -11,14 +10,11 @@ using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.Drawing.Printing;
 
-using ALRELIA.GP.Main.Features.Printing;
 using System.IO;
 using System.Management;
 using iTextSharp.text;
 using iTextSharp.text.pdf;
 using System.Diagnostics;
-using ALRELIA.GP.gpQdaLog;
-using LabelIndicium;
 using ALRELIA.GP.Main.Features.Light_performance;
 using TIS.Imaging;
 

@@ -12,7 +12,7 @@ using ALRELIA.GP.gpConfig;
 using ALRELIA.GP.gpIsiDevice;
 using ALRELIA.GP.Main.Controller;
 using ALRELIA.GP.GPMATCH.GPMATCH;
-using ALRELIA.GP.GPMATCH.Comparison;
+using ALRELIA.GP.Main.Dialogs;
 
 using ALRELIA.GP.Common;
 using System.Collections.Generic;
@@ -111,7 +111,7 @@ namespace ALRELIA.GP.Main.Features.Light_performance
             }
 
             //Add in stonenumber, etc...
-            lpData.setStoneInfo(gpRecord.StoneNumber, gpRecord.DiamondCode, gpRecord.ShapeName, gpRecord.ShapeCatName, gpRecord.LotNumber.ToString(),gpRecord.ReportLab, gpRecord.Weight.ToString(), gpRecord.Dimension1.ToString(), gpRecord.Dimension2.ToString(), gpRecord.Depth.ToString());
+            lpData.setStoneInfo(gpRecord.StoneNumber, gpRecord.DiamondCode, gpRecord.ShapeName, gpRecord.ShapeCatName, gpRecord.CertNo.ToString(),gpRecord.ReportLab, gpRecord.Weight.ToString(), gpRecord.Dimension1.ToString(), gpRecord.Dimension2.ToString(), gpRecord.Depth.ToString());
             lpData.setGPImage(gpRecord.GpImage);
             //Update the relative percentages to account for the different number of possible spots 
             //that could be on each screen
@@ -746,7 +746,7 @@ namespace ALRELIA.GP.Main.Features.Light_performance
                 retVar = printLPCert(retLPData, retImages, whitenImages, symImage);
             }
             //open it...
-            System.Diagnostics.Process.Start(retVar);
+            try { System.Diagnostics.Process.Start(retVar); } catch (System.ComponentModel.Win32Exception ex) { Logging.LogException(ex); }
 
             //reset the button...
             generateLPCert.Text = "Generate Certificate";
@@ -821,7 +821,7 @@ namespace ALRELIA.GP.Main.Features.Light_performance
                 retVar = printLPCert(newLPResult, resultImages, whitenImages, symImage);
             }
 
-            System.Diagnostics.Process.Start(retVar);
+            try { System.Diagnostics.Process.Start(retVar); } catch (System.ComponentModel.Win32Exception ex) { Logging.LogException(ex); }
                   
             // Printing also saves the capture and resets the screen, so printing once finishes the
             // stone.

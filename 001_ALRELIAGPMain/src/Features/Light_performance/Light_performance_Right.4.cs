@@ -8,7 +8,6 @@ using System.IO;
 using System.Windows.Forms;
 using System.Diagnostics;
 
-using com.dymo.label;
 
 using ALRELIA.GP.gpConfig;
 using ALRELIA.GP.Common;

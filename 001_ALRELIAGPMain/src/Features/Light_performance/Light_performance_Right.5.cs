@@ -4,7 +4,6 @@ using ALRELIA.GP.gpIsiDevice;
 using ALRELIA.GP.Logic.Entities;
 using ALRELIA.GP.Logic.Managers;
 using ALRELIA.GP.Main.Dialogs;
-using ALRELIA.GP.Main.Features.Grading;
 using ALRELIA.GP.Main.Features.Light_performance;
 using ALRELIA.GP.Web.SolreNo;
 using System;

@@ -5,6 +5,7 @@ using System.Windows.Forms;
 using ALRELIA.GP.Logic.Managers;
 using ALRELIA.GP.gpIsiDevice;
 using ALRELIA.GP.Logic.Entities;
+using ALRELIA.GP.Main.Dialogs;
 
 
 namespace ALRELIA.GP.Main.Features.Light_performance {

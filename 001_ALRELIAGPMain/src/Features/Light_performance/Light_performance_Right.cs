@@ -6,16 +6,10 @@ using System.Security.Permissions;
 using System.Windows.Forms;
 using ALRELIA.GP.gpIsiDevice;
 using ALRELIA.GP.Logic;
-using ALRELIA.GP.Main.Forms;
 using System.Linq.Expressions;
 using ALRELIA.GP.Common;
 using System.Net.Mail;
 using ALRELIA.GP.Web.SolreNo.Interfaces;
-using ALRELIA.GP.Sharp.Logging.Logger;
-using ALRELIA.GP.GPMATCH.Matching;
-using ALRELIA.GP.Main.Forms.Fendevo.Settings;
-using ALRELIA.GP.GPMATCH.Matching.Model;
-using ALRELIA.GP.GPMATCH.Imaging.Params;
 using iTextSharp.text;
 using iTextSharp.text.pdf;
 

@@ -2,7 +2,6 @@ using System;
 using System.Windows.Forms;
 using ALRELIA.GP.Main.Custom_Controls;
 using ALRELIA.GP.Logic.Managers;
-using ALRELIA.GP.Main.Services;
 using System.IO;
 using System.Drawing;
 using ALRELIA.GP.Logic.Entities;
@@ -481,7 +480,7 @@ namespace ALRELIA.GP.Main.Features.Repair
                             {
                                 AutoAlignManager.resetAAStep();
                             }
-                            AutoAlignManager.updateAutoAlignSettings(AutoAlignMode.TwoD_ThreeAxis, (shapeComboBox.SelectedItem as ShapeObject).ShapeName);
+                            AutoAlignManager.updateAutoAlignSettings(AutoAlignMode.TwoD_ThreeAxis, (shapeComboBox.SelectedItem as ShapeObject).ShapeCatName);
 
                             DateTime t = System.DateTime.Now;
                             string Filename_Time1 = t.ToString("yyyy MM dd");

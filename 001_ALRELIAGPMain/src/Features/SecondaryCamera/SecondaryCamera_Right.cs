@@ -11,6 +11,7 @@ using ALRELIA.GP.gpConfig;
 using ALRELIA.GP.gpIsiDevice;
 using ALRELIA.GP.Main.Dialogs;
 using ALRELIA.GP.Ui.Helpers;
+using ALRELIA.GP.Web.SolreNo.Interfaces;
 using ALRELIA.PhotoCapture.DB;
 using TIS.Imaging;
 
@@ -707,13 +708,13 @@ namespace ALRELIA.GP.Main.Features.SecondaryCamera
             {
                 const string exefilename = @"C:\Fendevo 5\temp\dpl640File.exe";
                 const string procname = "Light Return";
-                if (!Util.IsProcessOpen(procname))
+                if (!ALRELIA.PhotoCapture.DB.Util.IsProcessOpen(procname))
                 {
-                    Util.startProcess(exefilename);
+                    ALRELIA.PhotoCapture.DB.Util.startProcess(exefilename);
                 }
                 else
                 {
-                    Util.NotifyDPL(procname);
+                    ALRELIA.PhotoCapture.DB.Util.NotifyDPL(procname);
                 }
 
                 Thread.Sleep(500);
@@ -1726,6 +1727,7 @@ namespace ALRELIA.GP.Main.Features.SecondaryCamera
             icImagingControl1.BackColor = Color.White;
             icImagingControl1.DeviceLostExecutionMode = EventExecutionMode.AsyncInvoke;
             icImagingControl1.ImageAvailableExecutionMode = EventExecutionMode.MultiThreaded;
+            icImagingControl1.ImageAvailable += icImagingControl1_ImageAvailable;
             icImagingControl1.LiveDisplayPosition = new Point(0, 0);
             icImagingControl1.LiveDisplayZoomFactor = 0.3F;
             icImagingControl1.Location = new Point(5, 3);

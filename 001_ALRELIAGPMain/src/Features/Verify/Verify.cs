@@ -2,7 +2,6 @@ using System.Windows.Forms;
 using TIS.Imaging;
 using ALRELIA.GP.gpIsiDevice;
 using ALRELIA.GP.Common;
-using ALRELIA.GP.Logic.Configuration;
 using ALRELIA.GP.GPMATCH.GPMATCH;
 
 namespace ALRELIA.GP.Main.Features.Verify

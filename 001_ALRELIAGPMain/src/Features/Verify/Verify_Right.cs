@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using TIS.Imaging;
 using System.Threading;
 using ALRELIA.GP.Logic.Entities;
-using ALRELIA.GP.Main.Base;
 using ALRELIA.GP.Logic.Managers;
 using ALRELIA.GP.gpIsiDevice;
 using ALRELIA.GP.Common;
@@ -42,7 +41,7 @@ namespace ALRELIA.GP.Main.Features.Verify
             m_AutoAlignManager = a_AutoAlignManager;            
             InitializeComponent();
             m_CameraManager.ZoomIn(5.9f);
-            matchControl = new MatchControl(m_CaptureManager, m_IsiDeviceManager, m_CameraManager, m_AutoAlignManager);
+            matchControl = Settings.SecPhotoVerifyMode ? new MatchControlwithSec(m_CaptureManager, m_IsiDeviceManager, m_CameraManager, m_AutoAlignManager, Seccontrol, Pricontrol) : new MatchControl(m_CaptureManager, m_IsiDeviceManager, m_CameraManager, m_AutoAlignManager);
             matchControl.AutoSize = true;
             matchControl.Location = new System.Drawing.Point(4, 96);
             matchControl.Name = "matchControl";
@@ -108,7 +107,7 @@ namespace ALRELIA.GP.Main.Features.Verify
             {
                 // Any ID type whose text contains "ALRELIA" (the "ALRELIA Cert #" entry)
                 // searches by certification number. Every other entry searches by Fendevo ID.
-                IDType idType = cmbStoneIDtype.SelectedItem.ToString().Contains("ALRELIA") ? IDType.CertificationNumber : IDType.FendevoId;
+                IDType idType = cmbStoneIDtype.Text.Contains("ALRELIA") ? IDType.CertificationNumber : IDType.FendevoId;
                 // For FBI1 the web service is never queried, so gpRecord keeps its current value
                 // (null after NewMode).
                 if(Config.LocationCode != "FBI1")
@@ -505,7 +504,7 @@ namespace ALRELIA.GP.Main.Features.Verify
 
         private void polaroidBtn_Click(object sender, EventArgs e)
         {
-            var polaroidDialog = new ALRELIA.GP.Main.Base.PolaroidDialog(m_CaptureManager, m_IsiDeviceManager, m_CameraManager);
+            var polaroidDialog = new PolaroidDialog(m_CaptureManager, m_IsiDeviceManager, m_CameraManager);
             polaroidDialog.Show(this);
         }
     }
