@@ -117,18 +117,30 @@ namespace ALRELIAGP.Tests
         public void SearchByStockNumberListsTheSavedStoneWithItsDetails()
         {
             string stock = SavedStone(NewName("STONE-"), 1.37m);
+            using (SqlConnection con = new SqlConnection(ConfigurationManager.AppSettings["ConnectionString"]))
+            using (SqlCommand cmd = new SqlCommand("UPDATE Fendevos SET LostOrStolen = 1 WHERE StoneNumber = @stock", con))
+            {
+                cmd.Parameters.AddWithValue("@stock", stock);
+                con.Open();
+                cmd.ExecuteNonQuery();
+            }
             Control panel;
             using (Form form = SearchScreen(out panel))
             {
                 Find<TextBox>(panel, "stoneNumberTextBox").Text = stock;
-                Find<Button>(panel, "findButton").PerformClick();
+                List<string> shown = AdminScreens.ClosingMessageBoxes(() => Find<Button>(panel, "findButton").PerformClick());
 
-                DisplayItem row = Results(panel).Single();
+                DisplayItem row = Assert.Single(Results(panel));
                 Assert.Equal(stock, row.StoneNumber);
                 Assert.Equal("1.37", row.StrWeight);
                 Assert.Equal("Round Brilliant", row.Shape);
                 Assert.Equal(Config.LocationCode, row.LocationCode);
                 Assert.True(Percent(row) >= Settings.MinMatchPercentage, row.MatchPerc);
+                // A lost or stolen match is announced and its details opened.
+                Assert.Equal(new[] { "A Lost/Stolen match was found: " + stock }, shown);
+                DetailsDialog details = Assert.Single(Application.OpenForms.OfType<DetailsDialog>().Where(d => d.Visible));
+                Assert.Equal("REPORTED LOST / STOLEN", Find<Label>(details, "statusLabel").Text);
+                details.Close();
             }
         }
 

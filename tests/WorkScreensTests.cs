@@ -39,7 +39,6 @@ namespace ALRELIAGP.Tests
         static WorkScreensTests()
         {
             ConfigManager.Initialize();
-            ContextManager.CurrentUser = new User { LoginName = "tester" };
             PortManager.DetectComPort();
             ScannerManager.GetScannerProperties();
             device = AdminScreens.Managers(out aligner, out camera, out capture, out lp);
@@ -62,11 +61,23 @@ namespace ALRELIAGP.Tests
             AutoAlignManager.resetAAStep();
         }
 
+        /// <summary>
+        /// Runs the action logged in (other test classes log out meanwhile), closing each message
+        /// box it shows; gives back their texts.
+        /// </summary>
+        private static List<string> Run(Action action)
+        {
+            ContextManager.CurrentUser = new User { LoginName = "tester" };
+            return AdminScreens.ClosingMessageBoxes(action);
+        }
+
         /// <summary>The right panel of the feature, as the main window gets it, in a shown window.</summary>
         private static Form Screen(string feature, out Control panel, params object[] managers)
         {
             Type type = typeof(MatchControl).Assembly.GetType("ALRELIA.GP.Main.Features." + feature);
-            panel = ((IFeature)Activator.CreateInstance(type, managers)).GetRightControl();
+            Control created = null;
+            Run(() => created = ((IFeature)Activator.CreateInstance(type, managers)).GetRightControl());
+            panel = created;
             return AdminScreens.Host(panel);
         }
 
@@ -116,7 +127,7 @@ namespace ALRELIAGP.Tests
             int power = 0;
             Image img0 = device.Fendevo(round.ShapeName, round.ShapeCatName, ref score, ref message, ref power, (double)weight);
             string stock = NewName("VS");
-            DataManager.SaveRecord(ContextManager.CurrentUser, stock, img0, null, round, (Bitmap)img0, "", 0, "", weight, 0, 0, 0,
+            DataManager.SaveRecord(new User { LoginName = "tester" }, stock, img0, null, round, (Bitmap)img0, "", 0, "", weight, 0, 0, 0,
                 Config.LocationCode, "SIM0001", "1.0", "host", "", false, "", "", 3, power);
             return stock;
         }
@@ -134,9 +145,9 @@ namespace ALRELIAGP.Tests
                 printLabel.Checked = true;
                 try
                 {
-                    Assert.Empty(AdminScreens.ClosingMessageBoxes(() => Click(panel, "toolStripButton_Capture")));
+                    Assert.Empty(Run(() => Click(panel, "toolStripButton_Capture")));
                     Assert.NotNull(Find<PictureBox>(panel, "gpPictureBox").Image);
-                    Assert.Empty(AdminScreens.ClosingMessageBoxes(() => Click(panel, "toolStripButton_Save")));
+                    Assert.Empty(Run(() => Click(panel, "toolStripButton_Save")));
                 }
                 finally
                 {
@@ -159,7 +170,8 @@ namespace ALRELIAGP.Tests
         {
             string stock = SavedStone(NewName("STONE-"), 0.9m);
             Type feature = typeof(MatchControl).Assembly.GetType("ALRELIA.GP.Main.Features.Verify.Verify");
-            IFeature verify = (IFeature)Activator.CreateInstance(feature, aligner, camera, capture, device, new ICImagingControl(), new ICImagingControl());
+            IFeature verify = null;
+            Run(() => verify = (IFeature)Activator.CreateInstance(feature, aligner, camera, capture, device, new ICImagingControl(), new ICImagingControl()));
             ListView thresholds = Find<ListView>(verify.GetLeftControl(), "thresholdsList");
             ListViewItem roundRow = thresholds.Items.Cast<ListViewItem>().Single(i => i.Text == "Round");
             Assert.Equal(DataManager.get_Thresholds("Round", MatchingType.MatchOne2One).ToString(), roundRow.SubItems[1].Text);
@@ -169,17 +181,17 @@ namespace ALRELIAGP.Tests
             {
                 MatchControl match = Find<MatchControl>(panel, "matchControl");
                 Find<TextBox>(panel, "stoneNumbertextBox").Text = stock;
-                Assert.Empty(AdminScreens.ClosingMessageBoxes(() => Find<Button>(panel, "verifyButton").PerformClick()));
+                Assert.Empty(Run(() => Find<Button>(panel, "verifyButton").PerformClick()));
                 Assert.Equal("Pass", Find<Label>(match, "matchResultLabel").Text);
                 Assert.True(match.GetMatchResults().score >= DataManager.get_Thresholds("Round", MatchingType.MatchOne2One));
-                Click(panel, "toolStripButton_Save");
+                Assert.Empty(Run(() => Click(panel, "toolStripButton_Save")));
                 Assert.Equal(new[] { "Pass" }, Verifications(stock));
 
                 OnStage(NewName("OTHER-"));
                 Find<TextBox>(panel, "stoneNumbertextBox").Text = stock;
-                Assert.Empty(AdminScreens.ClosingMessageBoxes(() => Find<Button>(panel, "verifyButton").PerformClick()));
+                Assert.Empty(Run(() => Find<Button>(panel, "verifyButton").PerformClick()));
                 Assert.Equal("Fail", Find<Label>(match, "matchResultLabel").Text);
-                Click(panel, "toolStripButton_Save");
+                Assert.Empty(Run(() => Click(panel, "toolStripButton_Save")));
                 Assert.Equal(new[] { "Pass", "Fail" }, Verifications(stock));
                 Assert.Null(match.GetMatchResults());
             }
@@ -197,8 +209,8 @@ namespace ALRELIAGP.Tests
                 ComboBox shapes = Find<ComboBox>(panel, "shapeComboBox");
                 shapes.SelectedItem = shapes.Items.Cast<ShapeObject>().First(s => s.ShapeName == round.ShapeName);
                 Find<TextBox>(panel, "weightTextBox").Text = "2.05";
-                Assert.Empty(AdminScreens.ClosingMessageBoxes(() => Click(panel, "toolStripButton_Capture")));
-                Assert.Empty(AdminScreens.ClosingMessageBoxes(() => Click(panel, "toolStripButton_Save")));
+                Assert.Empty(Run(() => Click(panel, "toolStripButton_Capture")));
+                Assert.Empty(Run(() => Click(panel, "toolStripButton_Save")));
 
                 GPRecord record = DataManager.GetGPRecord(ticket);
                 Assert.Equal(2.05m, record.Weight);
@@ -206,7 +218,7 @@ namespace ALRELIAGP.Tests
                 Assert.Single(Directory.GetFiles(SimulatedLabelPrinter.Folder, "*Repair label " + ticket + ".png"));
 
                 Find<TextBox>(panel, "stoneNumbertextBox").Text = ticket;
-                Assert.Empty(AdminScreens.ClosingMessageBoxes(() => AdminScreens.Click(panel, "verifyButton")));
+                Assert.Empty(Run(() => AdminScreens.Click(panel, "verifyButton")));
                 Assert.Equal("Pass", Find<Label>(Find<MatchControl>(panel, "matchControl"), "matchResultLabel").Text);
                 Assert.Equal(new[] { "Pass" }, Verifications(ticket));
             }
@@ -240,11 +252,11 @@ namespace ALRELIAGP.Tests
                     };
                     timer.Start();
                     Enter(panel, stock, "1.02");
-                    Assert.Empty(AdminScreens.ClosingMessageBoxes(() => Find<Button>(panel, "Start_btn").PerformClick()));
+                    Assert.Empty(Run(() => Find<Button>(panel, "Start_btn").PerformClick()));
                     Assert.Equal(new[] { "LargeDisplay", "SecPhotoCropping" }, dialogs);
                     Assert.NotNull(Find<PictureBox>(panel, "LRpictureBox").Image);
                     Assert.NotNull(Find<PictureBox>(panel, "TPpictureBox").Image);
-                    Assert.Empty(AdminScreens.ClosingMessageBoxes(() => Find<Button>(panel, "Savebutton").PerformClick()));
+                    Assert.Empty(Run(() => Find<Button>(panel, "Savebutton").PerformClick()));
                 }
             }
             finally
@@ -273,23 +285,23 @@ namespace ALRELIAGP.Tests
             {
                 Find<TextBox>(panel, "stoneNumberTextBox").Text = stock;
                 Find<TextBox>(panel, "weightTextBox").Text = "1.00";
-                Assert.Equal(new[] { "Shape is required.\r\nPlease select \"Shape\"!" }, AdminScreens.ClosingMessageBoxes(() => Click(panel, "toolStripButton_Capture")));
+                Assert.Equal(new[] { "Shape is required.\r\nPlease select \"Shape\"!" }, Run(() => Click(panel, "toolStripButton_Capture")));
             }
             using (Form host = Screen("Verify.Verify", out panel, aligner, camera, capture, device, new ICImagingControl(), new ICImagingControl()))
             {
                 Find<TextBox>(panel, "stoneNumbertextBox").Text = stock;
                 Assert.Equal(new[] { "Fendevo with Stock # " + stock + " was not found!" },
-                    AdminScreens.ClosingMessageBoxes(() => Find<Button>(panel, "verifyButton").PerformClick()));
+                    Run(() => Find<Button>(panel, "verifyButton").PerformClick()));
             }
             using (Form host = Screen("Repair.Repair", out panel, aligner, camera, capture, device, lp, new ICImagingControl(), new ICImagingControl()))
             {
                 Find<TextBox>(panel, "stoneNumbertextBox").Text = stock;
-                Assert.Equal(new[] { "Fendevo with Ticket #: " + stock + " not found!" }, AdminScreens.ClosingMessageBoxes(() => AdminScreens.Click(panel, "verifyButton")));
+                Assert.Equal(new[] { "Fendevo with Ticket #: " + stock + " not found!" }, Run(() => AdminScreens.Click(panel, "verifyButton")));
             }
             using (Form host = Screen("AllInOne.AllInOne", out panel, aligner, camera, capture, device, lp, new ICImagingControl(), new ICImagingControl()))
             {
                 Enter(panel, "", "1.00");
-                Assert.Equal(new[] { "Please enter \"Stock #\"." }, AdminScreens.ClosingMessageBoxes(() => Find<Button>(panel, "Savebutton").PerformClick()));
+                Assert.Equal(new[] { "Please enter \"Stock #\"." }, Run(() => Find<Button>(panel, "Savebutton").PerformClick()));
             }
             Assert.False(DataManager.RecordExists(stock));
             Assert.Empty(Verifications(stock));

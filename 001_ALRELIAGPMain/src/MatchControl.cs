@@ -85,6 +85,7 @@ namespace ALRELIA.GP.Main
                     live.setInsufficientSpots(false);
                 }
                 Image img180 = Capture(false);
+                IsiDeviceManager.MoveToZeroPosition_Yaw();
                 SourceItem live180 = Item(img180);
 
                 SourceItem db = new SourceItem((Bitmap)gpRecord.GpImage, gpRecord.NbNeurons, gpRecord.DistinctRays, gpRecord.DistinctShadows, gpRecord.NbBlocks8, gpRecord.DistinctAngles);
@@ -115,7 +116,6 @@ namespace ALRELIA.GP.Main
                 if (pairs.Max(p => p.VerifyPerc) < 60 && Settings.CurrentAutoAlignMode != AutoAlignMode.Normal && Settings.UseDesperateXY)
                 {
                     Logging.LogMessage("Deep Mining XY is needed! Score = " + pairs.Max(p => p.VerifyPerc));
-                    IsiDeviceManager.MoveToZeroPosition_Yaw();
                     if (m_CaptureManager.doDeepMiningXY())
                     {
                         img0 = BitmapManager._ISiProcessImage(m_CameraManager.CaptureBMP(), LaserManager.RawPowerLevel(Settings.PowerLevel), 0);
