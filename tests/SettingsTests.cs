@@ -2,6 +2,9 @@ using ALRELIA.GP.gpConfig;
 using ALRELIA.GP.Web.SolreNo;
 using Xunit;
 
+// The tests share one simulated scanner, stage file and database: they run one at a time.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
 namespace ALRELIAGP.Tests
 {
     public class SettingsTests
@@ -9,9 +12,9 @@ namespace ALRELIAGP.Tests
         [Fact]
         public void SettingsLoadTheShippedAppConfig()
         {
-            Assert.Equal(500, Settings.PowerLevel);
             Assert.Equal(300, Settings.LaserCalibrationMaxSpot);
-            Assert.Equal("SIM0001", Settings.ScannerSerialNumber);
+            Assert.Equal(10, Settings.XY_Step_Loose);
+            Assert.Equal(0.8, Settings.LP_Optical_Symmetry_Round_VG);
             Assert.EndsWith("/", Settings.Log_Folder);
         }
 

@@ -41,6 +41,7 @@ namespace ALRELIAGP.Tests
             ConfigManager.Initialize();
             PortManager.DetectComPort();
             ScannerManager.GetScannerProperties();
+            AdminScreens.SeedAdminSettings();
             device = AdminScreens.Managers(out aligner, out camera, out capture, out lp);
             round = DataManager.GetShapeObjects().Find(s => s.ShapeName == "Round Brilliant");
         }

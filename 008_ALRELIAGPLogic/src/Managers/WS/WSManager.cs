@@ -272,6 +272,10 @@ namespace ALRELIA.GP.Logic.Managers.WS
         /// </summary>
         static ResultCode Call(Func<IGPServer, ResultCode> request)
         {
+            // Mono's channel may post its reply to the caller's synchronization context, which a
+            // window's thread blocked in this call never runs: called without it.
+            SynchronizationContext context = SynchronizationContext.Current;
+            SynchronizationContext.SetSynchronizationContext(null);
             try
             {
                 IGPServer channel = Factory().CreateChannel();
@@ -287,6 +291,10 @@ namespace ALRELIA.GP.Logic.Managers.WS
                 DropFactory();
                 Logging.LogException(ex);
                 return null;
+            }
+            finally
+            {
+                SynchronizationContext.SetSynchronizationContext(context);
             }
         }
 
