@@ -9,5 +9,7 @@ DATA=/tmp/fendevo/data
 bash stubs/stop-servers.sh "$DATA" >/dev/null 2>&1 || true
 bash stubs/start-servers.sh "$DATA"
 trap 'bash stubs/stop-servers.sh "$DATA"' EXIT
+# The simulated scanner's stage: the stone named in this file (App.config SimulatedStageFile).
+[ -s /tmp/fendevo/stage.txt ] || echo "STONE-1" > /tmp/fendevo/stage.txt
 cd 001_ALRELIAGPMain/bin/Debug/net48
 mono ALRELIA.GP.Main.exe
