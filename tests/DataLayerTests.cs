@@ -160,6 +160,7 @@ namespace ALRELIAGP.Tests
         [Fact]
         public void SeededUserLogsInWithItsPasswordOnly()
         {
+            ContextManager.CurrentUser = null;
             try
             {
                 Assert.False(ContextManager.Login("admin", "wrong"));

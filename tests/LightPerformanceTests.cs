@@ -82,11 +82,14 @@ namespace ALRELIAGP.Tests
         public void EachShapeCategoryIsGradedByItsOwnThresholds()
         {
             int fancy = Settings.LP_Light_Return_Fancy_EX, fancy2 = Settings.LP_Light_Return_Fancy2_EX, fancy3 = Settings.LP_Light_Return_Fancy3_EX;
+            int fancy2VG = Settings.LP_Light_Return_Fancy2_VG, fancy3VG = Settings.LP_Light_Return_Fancy3_VG;
             try
             {
                 Settings.LP_Light_Return_Fancy_EX = 1000;
                 Settings.LP_Light_Return_Fancy2_EX = 2000;
+                Settings.LP_Light_Return_Fancy2_VG = 1000;
                 Settings.LP_Light_Return_Fancy3_EX = 3000;
+                Settings.LP_Light_Return_Fancy3_VG = 2000;
                 Assert.Equal("EXCELLENT", Data("Square", 1000, 0, 0).LightReturnScale);
                 Assert.Equal("VERY GOOD", Data("Cushion", 1000, 0, 0).LightReturnScale);
                 Assert.Equal("EXCELLENT", Data("Cushion", 2000, 0, 0).LightReturnScale);
@@ -97,7 +100,9 @@ namespace ALRELIAGP.Tests
             {
                 Settings.LP_Light_Return_Fancy_EX = fancy;
                 Settings.LP_Light_Return_Fancy2_EX = fancy2;
+                Settings.LP_Light_Return_Fancy2_VG = fancy2VG;
                 Settings.LP_Light_Return_Fancy3_EX = fancy3;
+                Settings.LP_Light_Return_Fancy3_VG = fancy3VG;
             }
         }
 

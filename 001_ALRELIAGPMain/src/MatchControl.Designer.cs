@@ -37,21 +37,21 @@ namespace ALRELIA.GP.Main
             // dbLabel
             // 
             this.dbLabel.AutoSize = true;
-            this.dbLabel.Location = new System.Drawing.Point(3, 3);
+            this.dbLabel.Location = new System.Drawing.Point(3, 8);
             this.dbLabel.Name = "dbLabel";
             this.dbLabel.Text = "Stored Fendevo";
             // 
             // liveLabel
             // 
             this.liveLabel.AutoSize = true;
-            this.liveLabel.Location = new System.Drawing.Point(210, 3);
+            this.liveLabel.Location = new System.Drawing.Point(210, 8);
             this.liveLabel.Name = "liveLabel";
             this.liveLabel.Text = "Stone in scanner";
             // 
             // dbPictureBox
             // 
             this.dbPictureBox.BackColor = System.Drawing.Color.Black;
-            this.dbPictureBox.Location = new System.Drawing.Point(3, 20);
+            this.dbPictureBox.Location = new System.Drawing.Point(3, 25);
             this.dbPictureBox.Name = "dbPictureBox";
             this.dbPictureBox.Size = new System.Drawing.Size(200, 150);
             this.dbPictureBox.SizeMode = System.Windows.Forms.PictureBoxSizeMode.Zoom;
@@ -60,7 +60,7 @@ namespace ALRELIA.GP.Main
             // livePictureBox
             // 
             this.livePictureBox.BackColor = System.Drawing.Color.Black;
-            this.livePictureBox.Location = new System.Drawing.Point(210, 20);
+            this.livePictureBox.Location = new System.Drawing.Point(210, 25);
             this.livePictureBox.Name = "livePictureBox";
             this.livePictureBox.Size = new System.Drawing.Size(200, 150);
             this.livePictureBox.SizeMode = System.Windows.Forms.PictureBoxSizeMode.Zoom;
@@ -68,7 +68,7 @@ namespace ALRELIA.GP.Main
             // 
             // resultPictureBox
             // 
-            this.resultPictureBox.Location = new System.Drawing.Point(420, 20);
+            this.resultPictureBox.Location = new System.Drawing.Point(420, 25);
             this.resultPictureBox.Name = "resultPictureBox";
             this.resultPictureBox.Size = new System.Drawing.Size(32, 32);
             this.resultPictureBox.SizeMode = System.Windows.Forms.PictureBoxSizeMode.Zoom;
@@ -78,20 +78,20 @@ namespace ALRELIA.GP.Main
             // 
             this.matchResultLabel.AutoSize = true;
             this.matchResultLabel.Font = new System.Drawing.Font("Microsoft Sans Serif", 12F, System.Drawing.FontStyle.Bold);
-            this.matchResultLabel.Location = new System.Drawing.Point(420, 58);
+            this.matchResultLabel.Location = new System.Drawing.Point(420, 63);
             this.matchResultLabel.Name = "matchResultLabel";
             // 
             // matchPercLabel
             // 
             this.matchPercLabel.AutoSize = true;
             this.matchPercLabel.Font = new System.Drawing.Font("Microsoft Sans Serif", 12F);
-            this.matchPercLabel.Location = new System.Drawing.Point(420, 82);
+            this.matchPercLabel.Location = new System.Drawing.Point(420, 87);
             this.matchPercLabel.Name = "matchPercLabel";
             // 
             // compareButton
             // 
             this.compareButton.Enabled = false;
-            this.compareButton.Location = new System.Drawing.Point(420, 110);
+            this.compareButton.Location = new System.Drawing.Point(420, 115);
             this.compareButton.Name = "compareButton";
             this.compareButton.Size = new System.Drawing.Size(100, 25);
             this.compareButton.TabIndex = 1;
@@ -102,14 +102,14 @@ namespace ALRELIA.GP.Main
             // label1
             // 
             this.label1.AutoSize = true;
-            this.label1.Location = new System.Drawing.Point(3, 178);
+            this.label1.Location = new System.Drawing.Point(3, 182);
             this.label1.Name = "label1";
             this.label1.Text = "Stock #:";
             // 
             // stoneNumberLinkLabel
             // 
             this.stoneNumberLinkLabel.AutoSize = true;
-            this.stoneNumberLinkLabel.Location = new System.Drawing.Point(55, 178);
+            this.stoneNumberLinkLabel.Location = new System.Drawing.Point(55, 182);
             this.stoneNumberLinkLabel.Name = "stoneNumberLinkLabel";
             this.stoneNumberLinkLabel.TabIndex = 2;
             this.stoneNumberLinkLabel.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.stoneNumberLinkLabel_LinkClicked);
@@ -117,14 +117,14 @@ namespace ALRELIA.GP.Main
             // label2
             // 
             this.label2.AutoSize = true;
-            this.label2.Location = new System.Drawing.Point(210, 178);
+            this.label2.Location = new System.Drawing.Point(210, 182);
             this.label2.Name = "label2";
             this.label2.Text = "Date:";
             // 
             // datelabel
             // 
             this.datelabel.AutoSize = true;
-            this.datelabel.Location = new System.Drawing.Point(250, 178);
+            this.datelabel.Location = new System.Drawing.Point(250, 182);
             this.datelabel.Name = "datelabel";
             // 
             // AllImagesVerifyResult
@@ -132,7 +132,7 @@ namespace ALRELIA.GP.Main
             this.AllImagesVerifyResult.AllowUserToAddRows = false;
             this.AllImagesVerifyResult.AllowUserToDeleteRows = false;
             this.AllImagesVerifyResult.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
-            this.AllImagesVerifyResult.Location = new System.Drawing.Point(3, 200);
+            this.AllImagesVerifyResult.Location = new System.Drawing.Point(3, 202);
             this.AllImagesVerifyResult.Name = "AllImagesVerifyResult";
             this.AllImagesVerifyResult.ReadOnly = true;
             this.AllImagesVerifyResult.RowHeadersVisible = false;

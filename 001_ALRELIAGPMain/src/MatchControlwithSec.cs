@@ -14,8 +14,8 @@ namespace ALRELIA.GP.Main
     public class MatchControlwithSec : MatchControl
     {
         private ICImagingControl m_SecControl;
-        private PictureBox storedSecPictureBox = new PictureBox { Name = "storedSecPictureBox", Location = new Point(3, 305), Size = new Size(90, 70), SizeMode = PictureBoxSizeMode.Zoom };
-        private PictureBox liveSecPictureBox = new PictureBox { Name = "liveSecPictureBox", Location = new Point(100, 305), Size = new Size(90, 70), SizeMode = PictureBoxSizeMode.Zoom };
+        private PictureBox storedSecPictureBox = new PictureBox { Name = "storedSecPictureBox", Location = new Point(3, 306), Size = new Size(90, 70), SizeMode = PictureBoxSizeMode.Zoom };
+        private PictureBox liveSecPictureBox = new PictureBox { Name = "liveSecPictureBox", Location = new Point(100, 306), Size = new Size(90, 70), SizeMode = PictureBoxSizeMode.Zoom };
 
         public MatchControlwithSec(CaptureManager a_CaptureManager, IsiDeviceManager a_IsiDeviceManager, CameraManager a_CameraManager, AutoAlignManager a_AutoAlignManager, ICImagingControl Seccontrol, ICImagingControl Pricontrol)
             : base(a_CaptureManager, a_IsiDeviceManager, a_CameraManager, a_AutoAlignManager)

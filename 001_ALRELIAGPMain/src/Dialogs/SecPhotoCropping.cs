@@ -66,7 +66,7 @@ namespace ALRELIA.GP.Main.Dialogs
                 g.DrawRectangle(pen, m_Crop);
             }
             photoPictureBox.Image = shown;
-            infoLabel.Text = shapeName + "  " + Dimensions();
+            infoLabel.Text = shapeName + "  " + Dimensions().Replace(",", " x ") + " mm";
         }
 
         /// <summary>Length and width of the stone in mm, the longer first.</summary>

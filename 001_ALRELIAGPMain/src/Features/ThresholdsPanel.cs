@@ -83,9 +83,9 @@ namespace ALRELIA.GP.Main.Features
             // 
             // thresholdsList
             // 
-            this.thresholdsList.Columns.Add("Shape", 110);
-            this.thresholdsList.Columns.Add("Match %", 80);
-            this.thresholdsList.Columns.Add("Inconclusive %", 90);
+            this.thresholdsList.Columns.Add("Shape", 80);
+            this.thresholdsList.Columns.Add("Match %", 50);
+            this.thresholdsList.Columns.Add("Inc. %", 50);
             this.thresholdsList.Dock = System.Windows.Forms.DockStyle.Fill;
             this.thresholdsList.HeaderStyle = System.Windows.Forms.ColumnHeaderStyle.Nonclickable;
             this.thresholdsList.Name = "thresholdsList";
