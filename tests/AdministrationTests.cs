@@ -35,7 +35,8 @@ namespace ALRELIAGP.Tests
         private static readonly Random random = new Random();
 
         /// <summary>
-        /// Runs the action, closing each message box it shows; gives back their texts.
+        /// Runs the action, closing each message box it shows (on this thread); gives back their
+        /// texts.
         /// </summary>
         public static List<string> ClosingMessageBoxes(Action action)
         {
@@ -44,7 +45,17 @@ namespace ALRELIAGP.Tests
             {
                 timer.Tick += (s, e) =>
                 {
-                    foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList())
+                    List<Form> open;
+                    try
+                    {
+                        open = Application.OpenForms.Cast<Form>().ToList();
+                    }
+                    catch (InvalidOperationException)
+                    {
+                        // Another test's thread opened or closed a window meanwhile: next tick.
+                        return;
+                    }
+                    foreach (Form box in open.Where(f => f.GetType().Name == "MessageBoxForm" && !f.InvokeRequired))
                     {
                         shown.Add((string)box.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(box));
                         box.Close();
@@ -61,7 +72,11 @@ namespace ALRELIAGP.Tests
             return (T)parent.Controls.Find(name, true).Single();
         }
 
-        /// <summary>Clicks the button as a user does, on its tab page if it is on one.</summary>
+        /// <summary>
+        /// Clicks the button as a user does, on its tab page if it is on one. The click is raised
+        /// straight away: Mono disables every window while any test shows a modal box, and
+        /// PerformClick then does nothing.
+        /// </summary>
         public static void Click(Control parent, string button)
         {
             Button found = Find<Button>(parent, button);
@@ -72,7 +87,7 @@ namespace ALRELIAGP.Tests
                     ((TabControl)c.Parent).SelectedTab = (TabPage)c;
                 }
             }
-            found.PerformClick();
+            typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(found, new object[] { EventArgs.Empty });
         }
 
         /// <summary>A form holding the control, shown (so its Load runs).</summary>
@@ -146,6 +161,11 @@ namespace ALRELIAGP.Tests
         }
     }
 
+    /// <summary>
+    /// The administration screen writes the test host's copy of App.config; like every class
+    /// here it runs apart from the other tests, whose windows and modal boxes upset its own under
+    /// Mono.
+    /// </summary>
     [Collection("Config file")]
     public class AdministrationTests
     {
@@ -220,6 +240,7 @@ namespace ALRELIAGP.Tests
         }
     }
 
+    [Collection("Config file")]
     public class AdminToolTests
     {
         static AdminToolTests()
@@ -414,9 +435,9 @@ namespace ALRELIAGP.Tests
 
     /// <summary>
     /// The RFID screen on the simulated reader. It shares the static RFID class and the reader's
-    /// tags file with the other RFID tests.
+    /// tags file with the other RFID tests, so it too runs apart from them.
     /// </summary>
-    [Collection("RFID reader")]
+    [Collection("Config file")]
     public class RfidScreenTests
     {
         [Fact]
