@@ -1,0 +1,236 @@
+using System;
+using System.Collections.Generic;
+using System.Configuration;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using ALRELIA.GP.Common;
+using ALRELIA.GP.gpIsiDevice;
+using ALRELIA.GP.Logic.Managers;
+using ALRELIA.GP.Main;
+using ALRELIA.GP.Main.Features;
+using Devices;
+using TIS.Imaging;
+using Xunit;
+
+namespace ALRELIAGP.Tests
+{
+    /// <summary>
+    /// The main window as Program starts it: shown, its Load logs in through the login dialog
+    /// (answered from a timer), detects and calibrates the simulated scanner and shows Capture.
+    /// </summary>
+    [Collection("Simulated scanner")]
+    public class MainWindowTests
+    {
+        private static T Field<T>(MainForm form, string name)
+        {
+            return (T)typeof(MainForm).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
+        }
+
+        private static T Find<T>(MainForm form, string name) where T : Control
+        {
+            return (T)form.Controls.Find(name, true).Single();
+        }
+
+        /// <summary>Clicks the menu item of that name, as a user picks it from its menu.</summary>
+        private static void Menu(MainForm form, string name)
+        {
+            Func<ToolStripItemCollection, IEnumerable<ToolStripItem>> all = null;
+            all = items => items.Cast<ToolStripItem>().SelectMany(i => new[] { i }.Concat(i is ToolStripMenuItem ? all(((ToolStripMenuItem)i).DropDownItems) : new ToolStripItem[0]));
+            all(form.MainMenuStrip.Items).Single(i => i.Name == name).PerformClick();
+        }
+
+        /// <summary>
+        /// Answers each login dialog that opens with the next password and notes each refusal.
+        /// </summary>
+        private static Timer AnswerLogin(List<string> refusals, params string[] passwords)
+        {
+            Queue<string> left = new Queue<string>(passwords);
+            Timer timer = new Timer { Interval = 100 };
+            timer.Tick += (s, e) =>
+            {
+                LoginForm login;
+                try
+                {
+                    login = Application.OpenForms.OfType<LoginForm>().FirstOrDefault(f => f.Visible);
+                }
+                catch (InvalidOperationException)
+                {
+                    // Another thread opened or closed a window meanwhile: next tick.
+                    return;
+                }
+                if (login == null || left.Count == 0)
+                    return;
+                login.Controls["txtUserName"].Text = "admin";
+                login.Controls["txtPassword"].Text = left.Dequeue();
+                ((Button)login.Controls["btnOK"]).PerformClick();
+                if (login.DialogResult != DialogResult.OK)
+                    refusals.Add(login.Controls["lblMessage"].Text);
+            };
+            timer.Start();
+            return timer;
+        }
+
+        /// <summary>Shows a new main window as Program does, logging in with the passwords given.</summary>
+        private static MainForm Start(List<string> refusals, params string[] passwords)
+        {
+            string stageFile = ConfigurationManager.AppSettings["SimulatedStageFile"];
+            Directory.CreateDirectory(Path.GetDirectoryName(stageFile));
+            File.WriteAllText(stageFile, "MAIN-STONE");
+            MainForm form = new MainForm();
+            using (AnswerLogin(refusals, passwords))
+            {
+                form.Show();
+            }
+            return form;
+        }
+
+        /// <summary>
+        /// Closes the window; its handlers leave the static events, as the end of the process
+        /// would take them, so later tests do not reach a closed window.
+        /// </summary>
+        private static void Close(MainForm form)
+        {
+            try
+            {
+                form.Close();
+            }
+            finally
+            {
+                foreach (Type type in new[] { typeof(UIEvents), typeof(GPEvents) })
+                {
+                    foreach (FieldInfo field in type.GetFields(BindingFlags.Static | BindingFlags.NonPublic).Where(f => typeof(Delegate).IsAssignableFrom(f.FieldType)))
+                    {
+                        Delegate handlers = (Delegate)field.GetValue(null);
+                        foreach (Delegate d in handlers == null ? new Delegate[0] : handlers.GetInvocationList().Where(d => d.Target == form))
+                        {
+                            handlers = Delegate.Remove(handlers, d);
+                        }
+                        field.SetValue(null, handlers);
+                    }
+                }
+                IsiDeviceManager.SetMainForm(null);
+                ContextManager.CurrentUser = null;
+            }
+        }
+
+        [Fact]
+        public void StartRefusesAWrongPasswordThenShowsCaptureCalibratedAndExitClosesCleanly()
+        {
+            List<string> refusals = new List<string>();
+            MainForm form = Start(refusals, "wrong", "admin");
+            try
+            {
+                Assert.Single(refusals);
+                Assert.StartsWith("Invalid user name or password", refusals[0]);
+                Assert.Equal("admin", ContextManager.CurrentUser.LoginName);
+                Assert.True(IsiDeviceManager.IsiCalibrated());
+                Assert.True(SimulatedScanner.LaserOn);
+                IFeature capture = Field<IFeature>(form, "CurrentFeature");
+                Assert.Equal("Capture", capture.GetType().Name);
+                Assert.Same(capture.GetRightControl(), Field<Panel>(form, "rightPanel").Controls.Cast<Control>().Single());
+                LeftSpine spine = Field<LeftSpine>(form, "leftSpine1");
+                Assert.Equal("Logout", spine.toolStripButton_LogIn.Text);
+                Assert.Equal(spine.Parent.DisplayRectangle.Size, spine.Size);
+
+                Menu(form, "exitToolStripMenuItem");
+                Assert.True(form.IsDisposed);
+                Assert.False(SimulatedScanner.LaserOn);
+                Assert.False(SimulatedScanner.MotorsEnabled);
+            }
+            finally
+            {
+                Close(form);
+            }
+        }
+
+        [Fact]
+        public void LeftSpineSwitchesEveryScreenAndLogsOutAndIn()
+        {
+            List<string> refusals = new List<string>();
+            MainForm form = Start(refusals, "admin");
+            try
+            {
+                LeftSpine spine = Field<LeftSpine>(form, "leftSpine1");
+                Panel right = Field<Panel>(form, "rightPanel");
+                ToolStripItem[] buttons = spine.Controls.OfType<ToolStrip>().Single().Items.Cast<ToolStripItem>().ToArray();
+                Func<string, ToolStripItem> button = tag => buttons.Single(b => (string)b.Tag == tag);
+                var screens = new Dictionary<string, string>
+                {
+                    { "Generic", "Generic" }, { "Verify", "Verify" }, { "AllInOne", "AllInOne" }, { "Light_performance", "Light_performance" },
+                    { "Search", "Search" }, { "Inventory", "Inventory" }, { "Repair", "Repair" }, { "Registration", "Registration" },
+                    { "Report_stolen", "Report_stolen" }, { "Administration", "Administration" }, { "Capture", "Capture" }
+                };
+                foreach (KeyValuePair<string, string> screen in screens)
+                {
+                    button(screen.Key).PerformClick();
+                    IFeature shown = Field<IFeature>(form, "CurrentFeature");
+                    Assert.Equal(screen.Value, shown.GetType().Name);
+                    Assert.Same(shown.GetRightControl(), right.Controls.Cast<Control>().Single());
+                }
+
+                spine.toolStripButton_LogIn.PerformClick();
+                Assert.Null(ContextManager.CurrentUser);
+                Assert.Equal("Login", spine.toolStripButton_LogIn.Text);
+                List<string> boxes = AdminScreens.ClosingMessageBoxes(() => button("Verify").PerformClick());
+                Assert.Equal(new[] { "Please Login to Fendevo." }, boxes);
+                Assert.Equal("Capture", Field<IFeature>(form, "CurrentFeature").GetType().Name);
+
+                using (AnswerLogin(refusals, "admin"))
+                {
+                    spine.toolStripButton_LogIn.PerformClick();
+                }
+                Assert.Empty(refusals);
+                Assert.Equal("admin", ContextManager.CurrentUser.LoginName);
+                Assert.Equal("Logout", spine.toolStripButton_LogIn.Text);
+                button("Verify").PerformClick();
+                Assert.Equal("Verify", Field<IFeature>(form, "CurrentFeature").GetType().Name);
+            }
+            finally
+            {
+                Close(form);
+            }
+        }
+
+        [Fact]
+        public void LiveViewControlsAndMotorControlDriveTheScanner()
+        {
+            MainForm form = Start(new List<string>(), "admin");
+            try
+            {
+                Button laser = Find<Button>(form, "btnLAsterOnOff");
+                laser.PerformClick();
+                Assert.False(SimulatedScanner.LaserOn);
+                Assert.Equal("Laser On", laser.Text);
+                laser.PerformClick();
+                Assert.True(SimulatedScanner.LaserOn);
+
+                ICImagingControl live = Find<ICImagingControl>(form, "icImagingControl1");
+                Find<Button>(form, "SecViewZoomInBtn").PerformClick();
+                Assert.Equal(0.59f, live.LiveDisplayZoomFactor, 3);
+                Find<Button>(form, "SecViewZoomOuBtn").PerformClick();
+                Assert.Equal(0.19f, live.LiveDisplayZoomFactor, 3);
+
+                Find<TextBox>(form, "GimbleStepTextBox").Text = "6";
+                int roll = SimulatedScanner.Roll;
+                int pitch = SimulatedScanner.Pitch;
+                Find<Button>(form, "RollPosibutton").PerformClick();
+                Find<Button>(form, "PitchPosibutton").PerformClick();
+                Assert.Equal(roll + 6, SimulatedScanner.Roll);
+                Assert.Equal(pitch + 6, SimulatedScanner.Pitch);
+
+                Menu(form, "fendevoMotorControlToolStripMenuItem");
+                using (MotorControlForm motors = Application.OpenForms.OfType<MotorControlForm>().Single())
+                {
+                    ((Button)motors.Controls["btnPitchMinus"]).PerformClick();
+                    Assert.Equal(pitch + 6 - (int)((NumericUpDown)motors.Controls["numStep"]).Value, SimulatedScanner.Pitch);
+                }
+            }
+            finally
+            {
+                Close(form);
+            }
+        }
+    }
+}
