@@ -13,6 +13,7 @@ using ALRELIA.GP.gpConfig;
 using ALRELIA.GP.gpIsiDevice;
 using ALRELIA.GP.Logic.Entities;
 using ALRELIA.GP.Logic.Managers;
+using ALRELIA.GP.Main.Controller;
 using ALRELIA.GP.Main.Custom_Controls;
 using ALRELIA.GP.Main.Dialogs;
 using ALRELIA.GP.Main.Features;
@@ -38,6 +39,8 @@ namespace ALRELIAGP.Tests
         static SearchTests()
         {
             ConfigManager.Initialize();
+            // As the main window does at start; Tools → Compare reads the admin settings.
+            AdminSettingsController.CheckCreateDatabaseSettingTable();
             ContextManager.CurrentUser = new User { LoginName = "tester" };
             PortManager.DetectComPort();
             ScannerManager.GetScannerProperties();

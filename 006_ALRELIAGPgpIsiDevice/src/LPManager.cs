@@ -247,9 +247,14 @@ namespace ALRELIA.GP.gpIsiDevice
             return overlays;
         }
 
-        /// <summary>Writes a BMP through a file stream, so a path with backslashes lands where the folder was made.</summary>
+        /// <summary>
+        /// Writes a BMP through a file stream into its folder, made as the stream sees it: under
+        /// MONO_IOMAP=all a file stream reads backslashes as folder separators, while
+        /// Directory.CreateDirectory keeps them in one folder name.
+        /// </summary>
         static void SaveBmp(Bitmap image, string path)
         {
+            new FileInfo(path).Directory.Create();
             using (FileStream stream = File.Create(path))
             {
                 image.Save(stream, ImageFormat.Bmp);
