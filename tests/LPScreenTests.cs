@@ -81,6 +81,8 @@ namespace ALRELIAGP.Tests
             string message = "";
             int power = 0;
             ShapeObject shape = DataManager.GetShapeObjects().Find(s => s.ShapeName == shapeName);
+            // Aligned first, as the LP screen aligns before it measures: the gimbal may stand where an earlier test left it.
+            aligner.NewAutoAlign(true, shape.ShapeName, 1.02);
             Image gp = device.Fendevo(shape.ShapeName, shape.ShapeCatName, ref score, ref message, ref power, 1.02);
             DataManager.SaveRecord(ContextManager.CurrentUser, stone, gp, null, shape, (Bitmap)gp, "", 0, "", 1.02m, 6.41m, 6.45m, 3.95m,
                 Config.LocationCode, "SIM0001", "1.0", "host", "", false, "R" + stone.Substring(2), "GIA", 3, power);
