@@ -238,6 +238,51 @@ namespace ALRELIAGP.Tests
                 ConfigManager.Initialize();
             }
         }
+
+        [Fact]
+        public void SavingTheSettingsTwiceKeepsTheDatabaseLogins()
+        {
+            string path = ConfigurationManager.OpenExeConfiguration(ConfigurationUserLevel.None).FilePath;
+            string original = File.ReadAllText(path);
+            AutoAlignManager aligner;
+            CameraManager camera;
+            CaptureManager capture;
+            LPManager lp;
+            IsiDeviceManager isi = AdminScreens.Managers(out aligner, out camera, out capture, out lp);
+            try
+            {
+                // Each Save is followed by a restart: the screen loads what the last Save wrote.
+                foreach (bool windowsAuth in new[] { false, false, true })
+                {
+                    Administration feature = new Administration(aligner, isi);
+                    using (Form host = AdminScreens.Host(feature.GetRightControl()))
+                    {
+                        Control view = feature.GetRightControl();
+                        Assert.False(AdminScreens.Find<CheckBox>(view, "CheckUseWindowsAuth").Checked);
+                        Assert.False(AdminScreens.Find<CheckBox>(view, "CheckUseWindowsAuthImport").Checked);
+                        AdminScreens.Find<CheckBox>(view, "CheckUseWindowsAuth").Checked = windowsAuth;
+                        Assert.Equal(new[] { "Settings successfully saved!" }, AdminScreens.ClosingMessageBoxes(() => AdminScreens.Click(view, "saveButton")));
+                        feature.DeActivate();
+                    }
+                    ConfigManager.Initialize();
+                    if (!windowsAuth)
+                    {
+                        Assert.True(ContextManager.Login("admin", "admin"));
+                    }
+                }
+                Assert.Contains("Integrated Security=True;", Config.DBValue);
+                Assert.DoesNotContain("Integrated Security", Config.ImportDBValue);
+            }
+            finally
+            {
+                ContextManager.CurrentUser = null;
+                File.WriteAllText(path, original);
+                // Mono keeps the file it loaded (see ConfigManager.Save): drop it so the original is read again.
+                object system = typeof(ConfigurationManager).GetField("configSystem", BindingFlags.Static | BindingFlags.NonPublic)?.GetValue(null);
+                system?.GetType().GetField("cfg", BindingFlags.Instance | BindingFlags.NonPublic)?.SetValue(system, null);
+                ConfigManager.Initialize();
+            }
+        }
     }
 
     [Collection("Config file")]

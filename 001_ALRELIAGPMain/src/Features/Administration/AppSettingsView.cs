@@ -278,10 +278,6 @@ namespace ALRELIA.GP.Main.Features.Administration
             // event. Without it, the username and password boxes would keep their designer state.
             CheckUseWindowsAuth_CheckedChanged(null, null);
 
-            // Load_DB_Attributes resets server, name, username and password, but never
-            // CheckUseWinAuth. An import string with no Integrated Security entry therefore keeps
-            // the main string's value. Example: main "…;Integrated Security=True;" with import
-            // "DSN=X;User Id=a;Password=b;" leaves the import checkbox ticked.
             if (!(Load_DB_Attributes(Config.ImportDBValue, ref server, ref name, ref username, ref password, ref CheckUseWinAuth)))
             { 
                 MessageBox.Show("Parsing import database configuration data ERROR");
@@ -576,6 +572,7 @@ namespace ALRELIA.GP.Main.Features.Administration
             name = "";
             username = "";
             password = "";
+            useWinAuth = false;
             string[] dbAttributes = input.Split(';');
 
             foreach (string att in dbAttributes)
