@@ -67,6 +67,10 @@ namespace ALRELIA.GP.Main.Custom_Controls
         public SearchControl(bool enableSave, AutoAlignManager a_autoManager, CameraManager a_CameraManager, IsiDeviceManager a_IsiDeviceManager, CaptureManager a_CaptureManager)
         {
             InitializeComponent();
+            // Mono's grid maps its columns to the item properties only when it binds (here also
+            // when its handle is made), not when the list behind the binding source is replaced:
+            // once bound while the source was null, the rows of a new list show empty cells.
+            resultsBindingSource.DataSourceChanged += (s, e) => { findDataGridView.DataSource = null; findDataGridView.DataSource = resultsBindingSource; };
             m_CaptureManager = a_CaptureManager;
             m_AutoAlignManager = a_autoManager;
             m_CameraManager = a_CameraManager;
