@@ -230,8 +230,6 @@ namespace ALRELIAGP.Tests
         {
             OnStage(NewName("STONE-"));
             string stock = NewName("AIO");
-            bool doLP = Settings.DoLPAfterCapture;
-            Settings.DoLPAfterCapture = true;
             List<string> dialogs = new List<string>();
             Control panel;
             try
@@ -262,7 +260,6 @@ namespace ALRELIAGP.Tests
             }
             finally
             {
-                Settings.DoLPAfterCapture = doLP;
                 camera.SetCameraNo(1);
             }
 
@@ -274,6 +271,39 @@ namespace ALRELIAGP.Tests
                 Assert.NotNull(data.getRawImage(0));
             }
             Assert.NotNull(DataManager.GetSecPhoto(record.DiamondCode));
+        }
+
+        [Fact]
+        public void CaptureSearchShowsTheStoredStonesInTheTopMatches()
+        {
+            decimal weight = 4m + new Random().Next(1, 999) / 1000m;
+            string other = SavedStone(NewName("OTHER-"), weight);
+            string stock = SavedStone(NewName("STONE-"), weight);
+            int match = DataManager.get_Thresholds("Round", MatchingType.one_to_many_match);
+            Control panel;
+            using (Form host = Screen("Capture.Capture", out panel, aligner, camera, capture, device, lp))
+            {
+                Enter(panel, NewName("CAP"), weight.ToString());
+                Find<CheckBox>(panel, "checkBox_AutoSearch").Checked = true;
+                DataGridView grid = Find<DataGridView>(panel, "findDataGridView");
+                Func<List<string[]>> rows = () => grid.Rows.Cast<DataGridViewRow>()
+                    .Select(r => r.Cells.Cast<DataGridViewCell>().Select(c => Convert.ToString(c.FormattedValue)).ToArray()).ToList();
+                // The automatic search on capture, then the Search and Search Without Filters buttons.
+                foreach (string button in new[] { null, "findButton", "searchNoFiltersButton" })
+                {
+                    Assert.Empty(Run(() => { if (button == null) Click(panel, "toolStripButton_Capture"); else Find<Button>(panel, button).PerformClick(); }));
+                    string[] top = rows()[0];
+                    Assert.Equal(new[] { stock, weight.ToString("0.00"), "Round Brilliant", "0.00", "0.00", "0.00" }, top.Skip(3).Take(5).Prepend(top[0]));
+                    Assert.NotEqual("", top[8]);
+                    Assert.True(int.Parse(top[1].TrimEnd('%')) >= match, top[1]);
+                    string[] second = rows().SingleOrDefault(r => r[0] == other);
+                    Assert.True(button == "searchNoFiltersButton" || int.Parse(second[1].TrimEnd('%')) < 30, second?[1]);
+                }
+
+                Find<TextBox>(panel, "weightTextBox").Text = "9.87";
+                Assert.Empty(Run(() => Find<Button>(panel, "findButton").PerformClick()));
+                Assert.Equal("No Results", Assert.Single(rows())[0]);
+            }
         }
 
         [Fact]
