@@ -9,6 +9,7 @@ using ALRELIA.GP.Common;
 using ALRELIA.GP.gpIsiDevice;
 using ALRELIA.GP.Logic.Managers;
 using ALRELIA.GP.Main;
+using ALRELIA.GP.Main.Dialogs;
 using ALRELIA.GP.Main.Features;
 using Devices;
 using TIS.Imaging;
@@ -186,6 +187,64 @@ namespace ALRELIAGP.Tests
                 Assert.Equal("Logout", spine.toolStripButton_LogIn.Text);
                 button("Verify").PerformClick();
                 Assert.Equal("Verify", Field<IFeature>(form, "CurrentFeature").GetType().Name);
+            }
+            finally
+            {
+                Close(form);
+            }
+        }
+
+        [Fact]
+        public void SearchCompareThenAnotherScreenKeepsTheWindowSwitching()
+        {
+            MainForm form = Start(new List<string>(), "admin");
+            try
+            {
+                LeftSpine spine = Field<LeftSpine>(form, "leftSpine1");
+                ToolStripItem[] buttons = spine.Controls.OfType<ToolStrip>().Single().Items.Cast<ToolStripItem>().ToArray();
+                Func<string, ToolStripItem> button = tag => buttons.Single(b => (string)b.Tag == tag);
+                string stock = "CMP" + Guid.NewGuid().ToString("N").Substring(0, 8).ToUpper();
+                // The capture screen holds a search control with boxes of the same names.
+                Control capture = Field<IFeature>(form, "CurrentFeature").GetRightControl().Controls["panel1"];
+                capture.Controls["stoneNumberTextBox"].Text = stock;
+                ((ComboBox)capture.Controls["groupBox1"].Controls["shapeComboBox"]).SelectedIndex = 0;
+                capture.Controls["groupBox1"].Controls["weightTextBox"].Text = "1.25";
+                ToolStrip tools = (ToolStrip)capture.Controls["toolStrip1"];
+                AdminScreens.ClosingMessageBoxes(tools.Items["toolStripButton_Capture"].PerformClick);
+                AdminScreens.ClosingMessageBoxes(tools.Items["toolStripButton_Save"].PerformClick);
+
+                foreach (string other in new[] { "Capture", "Verify", "Capture" })
+                {
+                    button("Search").PerformClick();
+                    Control search = Field<IFeature>(form, "CurrentFeature").GetRightControl();
+                    AdminScreens.Find<TextBox>(search, "stoneNumberTextBox").Text = stock;
+                    // A click focuses what it clicks: the Search button, then the grid of the row's Compare... button.
+                    Button find = AdminScreens.Find<Button>(search, "findButton");
+                    find.Focus();
+                    AdminScreens.ClosingMessageBoxes(find.PerformClick);
+                    DataGridView grid = AdminScreens.Find<DataGridView>(search, "findDataGridView");
+                    grid.Focus();
+                    int compared = 0;
+                    using (Timer timer = new Timer { Interval = 100 })
+                    {
+                        timer.Tick += (s, e) =>
+                        {
+                            foreach (CompareDialog dialog in Application.OpenForms.OfType<CompareDialog>().ToList())
+                            {
+                                compared++;
+                                dialog.Close();
+                            }
+                        };
+                        timer.Start();
+                        typeof(DataGridView).GetMethod("OnCellContentClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(grid, new object[] { new DataGridViewCellEventArgs(10, 0) });
+                    }
+                    Assert.Equal(1, compared);
+
+                    button(other).PerformClick();
+                    IFeature shown = Field<IFeature>(form, "CurrentFeature");
+                    Assert.Equal(other, shown.GetType().Name);
+                    Assert.Same(shown.GetRightControl(), Field<Panel>(form, "rightPanel").Controls.Cast<Control>().Single());
+                }
             }
             finally
             {

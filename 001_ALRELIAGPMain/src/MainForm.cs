@@ -952,6 +952,9 @@ namespace ALRELIA.GP.Main
 			if (CurrentFeature != null)
 				CurrentFeature.DeActivate();
 
+			// Focus leaves the old panels before they are emptied: Mono fails removing a control that
+			// still awaits validation (the search grid, which causes none, leaves its Search button so).
+			ActiveControl = leftSpine1;
 			leftSpine1.RemoveLeftControl();
 			rightPanel.Controls.Clear();
 		    
