@@ -1,6 +1,8 @@
 using System;
 using System.Collections.Generic;
 using System.Configuration;
+using System.Data.SqlClient;
+using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -289,6 +291,78 @@ namespace ALRELIAGP.Tests
             finally
             {
                 Close(form);
+            }
+        }
+
+        /// <summary>
+        /// Writes the location code into the test host's copy of App.config and reads the settings
+        /// again, as a restart would; gives back the code it replaced.
+        /// </summary>
+        private static string Location(string code)
+        {
+            Configuration config = ConfigurationManager.OpenExeConfiguration(ConfigurationUserLevel.None);
+            string before = config.AppSettings.Settings["LocationCode"].Value;
+            config.AppSettings.Settings["LocationCode"].Value = code;
+            config.Save(ConfigurationSaveMode.Modified);
+            // Mono keeps the file it loaded (see ConfigManager.Save): drop it so the new one is read.
+            object system = typeof(ConfigurationManager).GetField("configSystem", BindingFlags.Static | BindingFlags.NonPublic)?.GetValue(null);
+            system?.GetType().GetField("cfg", BindingFlags.Instance | BindingFlags.NonPublic)?.SetValue(system, null);
+            ConfigManager.Initialize();
+            return before;
+        }
+
+        [Fact]
+        public void KSL1FindButtonsOfTheMenuBarAreClearOfTheirBoxesAndFindTheCustomersStonesAndTheStock()
+        {
+            string stone = AdminScreens.Unique("KSL", 12);
+            string customer = AdminScreens.Unique("9", 8);
+            AdminScreens.Capture(stone, "KSL1", AdminScreens.SpotImage(41));
+            using (SqlConnection con = new SqlConnection(ConfigurationManager.AppSettings["ImportConnectionString"]))
+            using (SqlCommand cmd = new SqlCommand("INSERT INTO g_diamond (certnumber, barcode, customer, shape, weight, date_modified) VALUES (@cert, @barcode, @customer, 'RB', 1.01, GETDATE())", con))
+            {
+                cmd.Parameters.AddWithValue("@cert", new Random().Next(1000000, 9999999));
+                cmd.Parameters.AddWithValue("@barcode", stone);
+                cmd.Parameters.AddWithValue("@customer", customer);
+                con.Open();
+                cmd.ExecuteNonQuery();
+            }
+            string before = Location("KSL1");
+            MainForm form = Start(new List<string>(), "admin");
+            try
+            {
+                ToolStrip bar = form.MainMenuStrip;
+                // Fills the box and clicks the middle of the Find button beside it, which no box may cover.
+                Action<string, string> find = (box, button) =>
+                {
+                    bar.Items[box].Text = box == "toolStripCustomSearch" ? customer : stone;
+                    Rectangle bounds = bar.Items[button].Bounds;
+                    Point middle = new Point(bounds.X + bounds.Width / 2, bounds.Y + bounds.Height / 2);
+                    Assert.Null(bar.GetChildAtPoint(middle));
+                    bar.GetItemAt(middle).PerformClick();
+                };
+
+                find("toolStripCustomSearch", "findButton2");
+                using (CustomeSearchDialog stones = Application.OpenForms.OfType<CustomeSearchDialog>().Single(d => d.Owner == form))
+                {
+                    DataGridView grid = (DataGridView)stones.Controls.Find("resultsGridView", true).Single();
+                    Assert.Equal(new object[] { stone }, grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[0].Value).ToArray());
+                }
+                customer = AdminScreens.Unique("8", 8);
+                find("toolStripCustomSearch", "findButton2");
+                using (CustomeSearchDialog none = Application.OpenForms.OfType<CustomeSearchDialog>().Single(d => d.Owner == form))
+                {
+                    Assert.Equal("0 stone(s) found", none.Controls.Find("countLabel", true).Single().Text);
+                }
+                find("findToolStripComboBox", "findButton");
+                using (DetailsDialog details = Application.OpenForms.OfType<DetailsDialog>().Single(d => d.Owner == form))
+                {
+                    Assert.Equal("Details - Stock #: " + stone, details.Text);
+                }
+            }
+            finally
+            {
+                Close(form);
+                Location(before);
             }
         }
     }

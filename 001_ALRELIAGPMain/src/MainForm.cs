@@ -210,6 +210,10 @@ namespace ALRELIA.GP.Main
 			this.Font = SystemFonts.IconTitleFont;
 
 			InitializeComponent();
+			// The font scales the two boxes of the menu bar; Mono leaves their items at the designed
+			// size, lays them out by it and draws each box over the Find button on its right.
+			findToolStripComboBox.Size = findToolStripComboBox.ComboBox.Size;
+			toolStripCustomSearch.Size = toolStripCustomSearch.ComboBox.Size;
 
 			if (Environment.OSVersion.Platform == PlatformID.Win32NT)
 			{
