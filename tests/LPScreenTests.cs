@@ -355,6 +355,31 @@ namespace ALRELIAGP.Tests
         }
 
         [Fact]
+        public void GnLpReportWritesTheGnCertificateAndGifOfEachStone()
+        {
+            GPRecord first = StoneA, second = StoneB;
+            using (GenerateGNLPCert form = new GenerateGNLPCert())
+            {
+                form.Show();
+                Find<TextBox>(form, "stoneListTxt").Text = first.StoneNumber + Environment.NewLine + second.StoneNumber + Environment.NewLine + "NO-SUCH-STONE";
+                Find<Button>(form, "generateBtn").PerformClick();
+
+                foreach (GPRecord record in new[] { first, second })
+                {
+                    string content = PdfContent(Path.Combine(Settings.PDF_Folder, record.StoneNumber + "-" + record.DiamondCode + ".pdf"), new List<string>());
+                    Assert.Contains("(" + record.DiamondCode + ")", content);
+                    Assert.Contains("(1.02 carat\\(s\\))", content);
+                    Assert.Contains("(Round Brilliant)", content);
+                    Assert.Contains("(6.41-6.45x3.95mm)", content);
+                    Assert.Contains("(" + DataManager.getLPData(record.DiamondCode).LightReturnScale + ")", content);
+                    Assert.True(File.Exists(Path.Combine(ConfigurationManager.AppSettings["Bmp_Folder"], record.StoneNumber, record.StoneNumber + ".gif")));
+                }
+                Assert.Equal("NO-SUCH-STONE", ((List<LPCertificateResult>)Find<DataGridView>(form, "resultGrid").DataSource).Single().StoneNumber);
+                Assert.Equal("2 done, 1 failed.", Find<Label>(form, "statusLbl").Text);
+            }
+        }
+
+        [Fact]
         public void BatchReportListsWhyItCannotCertifyAStone()
         {
             GPRecord unmeasured = CapturedStone();

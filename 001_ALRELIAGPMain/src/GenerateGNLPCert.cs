@@ -1,7 +1,7 @@
 namespace ALRELIA.GP.Main
 {
-    /// <summary>Tools → Generate LP Report at the GN01 location: the same certificates.</summary>
-    public class GenerateGNLPCert : Features.GenerateLightPerformaceReport
+    /// <summary>Tools → Generate LP Report at the GN01 location: the GN certificates of identification.</summary>
+    public class GenerateGNLPCert : GNCertificateGenerationForm
     {
         public GenerateGNLPCert()
         {
