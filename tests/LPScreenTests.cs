@@ -69,9 +69,9 @@ namespace ALRELIAGP.Tests
         }
 
         /// <summary>A new stone put on the stage, calibrated on, captured and saved as a record.</summary>
-        private static GPRecord CapturedStone(string shapeName = "Round Brilliant")
+        private static GPRecord CapturedStone(string shapeName = "Round Brilliant", string stone = null)
         {
-            string stone = "LP" + Guid.NewGuid().ToString("N").Substring(0, 10).ToUpper();
+            stone = stone ?? "LP" + Guid.NewGuid().ToString("N").Substring(0, 10).ToUpper();
             string stage = ConfigurationManager.AppSettings["SimulatedStageFile"];
             Directory.CreateDirectory(Path.GetDirectoryName(stage));
             File.WriteAllText(stage, stone);
@@ -225,6 +225,34 @@ namespace ALRELIAGP.Tests
                 Assert.Equal(record.StoneNumber, saved.getStoneInfoText("StoneNumber"));
                 Assert.Equal("", Find<TextBox>(panel, "total_spots_of_9").Text);
             }
+        }
+
+        /// <summary>
+        /// Two LP runs in one session, in the Manual mode the main window sets: each aligns and
+        /// verifies the stone on the stage as the first run does.
+        /// </summary>
+        [Fact]
+        public void EachLpRunOfASessionMatchesTheStoneOnTheStage()
+        {
+            GPRecord first = CapturedStone(stone: "STONE-A"), second = CapturedStone(stone: "STONE-B");
+            AutoAlignMode mode = Settings.CurrentAutoAlignMode;
+            AutoAlignManager.updateAutoAlignSettings(AutoAlignMode.Manual, null);
+            List<string> messages = new List<string>(), grades = new List<string>();
+            Light_performance_Right panel;
+            using (Form form = LPScreen(out panel))
+            {
+                foreach (GPRecord record in new[] { first, second })
+                {
+                    File.WriteAllText(ConfigurationManager.AppSettings["SimulatedStageFile"], record.StoneNumber);
+                    Find<TextBox>(panel, "stoneNumbertextBox").Text = record.StoneNumber;
+                    messages.AddRange(ClosingMessages(Find<Button>(panel, "CaptureButton").PerformClick));
+                    grades.Add(Find<Label>(panel, "newLightReturnTxt").Text);
+                }
+            }
+            AutoAlignManager.updateAutoAlignSettings(mode, null);
+
+            Assert.Empty(messages);
+            Assert.All(grades, g => Assert.Contains(g, new[] { "EXCELLENT", "VERY GOOD", "GOOD", "FAIR" }));
         }
 
         /// <summary>

@@ -46,9 +46,17 @@ namespace ALRELIA.GP.gpIsiDevice
             primary.Sink = new FrameHandlerSink(false, new FrameType("RGB32"));
         }
 
+        /// <summary>
+        /// Back to the normal view, the stone is turned back at once, so that an alignment or LP run
+        /// that follows sees it as unturned as the next capture does.
+        /// </summary>
         public void ChangeCameraDevice(bool normal)
         {
             NormalView = normal;
+            if (normal && IsiDeviceManager.isMotorSupported())
+            {
+                IsiDeviceManager.MoveToZeroPosition_Yaw();
+            }
         }
 
         /// <summary>Laser at 500, zoom tenfold/10 scrolled to the saved position, laser-hole box shown.</summary>
