@@ -119,7 +119,12 @@ namespace ALRELIAGP.Tests
         [Fact]
         public void SearchByStockNumberListsTheSavedStoneWithItsDetails()
         {
+            // Saved in Manual, as the main window runs: the search recaptures the stone turned back
+            // from 180 degrees at the gimbal position of its captures.
+            AutoAlignMode mode = Settings.CurrentAutoAlignMode;
+            AutoAlignManager.updateAutoAlignSettings(AutoAlignMode.Manual, null);
             string stock = SavedStone(NewName("STONE-"), 1.37m);
+            AutoAlignManager.updateAutoAlignSettings(mode, null);
             using (SqlConnection con = new SqlConnection(ConfigurationManager.AppSettings["ConnectionString"]))
             using (SqlCommand cmd = new SqlCommand("UPDATE Fendevos SET LostOrStolen = 1 WHERE StoneNumber = @stock", con))
             {
