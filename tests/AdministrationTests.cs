@@ -67,6 +67,17 @@ namespace ALRELIAGP.Tests
             return shown;
         }
 
+        /// <summary>
+        /// Reads the settings file again, as a restart would. Mono keeps the file it loaded (see
+        /// ConfigManager.Save): that copy is dropped first.
+        /// </summary>
+        public static void ReloadConfig()
+        {
+            object system = typeof(ConfigurationManager).GetField("configSystem", BindingFlags.Static | BindingFlags.NonPublic)?.GetValue(null);
+            system?.GetType().GetField("cfg", BindingFlags.Instance | BindingFlags.NonPublic)?.SetValue(system, null);
+            ConfigManager.Initialize();
+        }
+
         public static T Find<T>(Control parent, string name) where T : Control
         {
             return (T)parent.Controls.Find(name, true).Single();
@@ -277,10 +288,7 @@ namespace ALRELIAGP.Tests
             {
                 ContextManager.CurrentUser = null;
                 File.WriteAllText(path, original);
-                // Mono keeps the file it loaded (see ConfigManager.Save): drop it so the original is read again.
-                object system = typeof(ConfigurationManager).GetField("configSystem", BindingFlags.Static | BindingFlags.NonPublic)?.GetValue(null);
-                system?.GetType().GetField("cfg", BindingFlags.Instance | BindingFlags.NonPublic)?.SetValue(system, null);
-                ConfigManager.Initialize();
+                AdminScreens.ReloadConfig();
             }
         }
     }

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Configuration;
 using System.Drawing;
 using System.IO;
-using System.Reflection;
 using ALRELIA.GP.Common;
 using ALRELIA.GP.GPMATCH.GPMATCH;
 using ALRELIA.GP.Logic.Entities;
@@ -249,10 +248,7 @@ namespace ALRELIAGP.Tests
             {
                 File.WriteAllText(path, original);
                 ConfigurationManager.RefreshSection("appSettings");
-                // Mono keeps the file it loaded (see ConfigManager.Save): drop it so the original is read again.
-                object system = typeof(ConfigurationManager).GetField("configSystem", BindingFlags.Static | BindingFlags.NonPublic)?.GetValue(null);
-                system?.GetType().GetField("cfg", BindingFlags.Instance | BindingFlags.NonPublic)?.SetValue(system, null);
-                ConfigManager.Initialize();
+                AdminScreens.ReloadConfig();
             }
         }
     }

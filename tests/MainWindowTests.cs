@@ -304,10 +304,7 @@ namespace ALRELIAGP.Tests
             string before = config.AppSettings.Settings["LocationCode"].Value;
             config.AppSettings.Settings["LocationCode"].Value = code;
             config.Save(ConfigurationSaveMode.Modified);
-            // Mono keeps the file it loaded (see ConfigManager.Save): drop it so the new one is read.
-            object system = typeof(ConfigurationManager).GetField("configSystem", BindingFlags.Static | BindingFlags.NonPublic)?.GetValue(null);
-            system?.GetType().GetField("cfg", BindingFlags.Instance | BindingFlags.NonPublic)?.SetValue(system, null);
-            ConfigManager.Initialize();
+            AdminScreens.ReloadConfig();
             return before;
         }
 
