@@ -76,14 +76,14 @@ namespace ALRELIAGP.Tests
         }
 
         /// <summary>The stone put on the stage, captured at 0° and 180° and saved under a new stock number.</summary>
-        private static string SavedStone(string stone, decimal weight)
+        private static string SavedStone(string stone, decimal weight, string stock = null)
         {
             OnStage(stone);
             Image img0 = Fendevo(weight);
             camera.ChangeCameraDevice(false);
             Image img180 = Fendevo(weight);
             camera.ChangeCameraDevice(true);
-            string stock = NewName("SR");
+            stock = stock ?? NewName("SR");
             DataManager.SaveRecord(ContextManager.CurrentUser, stock, img0, img180, round, (Bitmap)img0, "", 0, "", weight, 6.5m, 6.4m, 4.0m,
                 Config.LocationCode, "SIM0001", "1.0", "host", "", false, "", "", 3, 500);
             return stock;
@@ -149,6 +149,27 @@ namespace ALRELIAGP.Tests
                 DetailsDialog details = Assert.Single(Application.OpenForms.OfType<DetailsDialog>().Where(d => d.Visible));
                 Assert.Equal("REPORTED LOST / STOLEN", Find<Label>(details, "statusLabel").Text);
                 details.Close();
+            }
+        }
+
+        [Fact]
+        public void ASearchWithFewerRowsThanTheCurrentRowShowsItsRows()
+        {
+            string stock = NewName("SF");
+            foreach (string suffix in new[] { "A", "B", "C" })
+                SavedStone(NewName("STONE-"), 1.2m, stock + suffix);
+            Control panel;
+            using (Form form = SearchScreen(out panel))
+            {
+                DataGridView grid = Find<DataGridView>(panel, "findDataGridView");
+                Find<TextBox>(panel, "stoneNumberTextBox").Text = stock;
+                Find<Button>(panel, "findButton").PerformClick();
+                Assert.Equal(3, grid.Rows.Count);
+                grid.CurrentCell = grid.Rows[2].Cells[0];
+
+                Find<TextBox>(panel, "stoneNumberTextBox").Text = stock + "B";
+                Find<Button>(panel, "findButton").PerformClick();
+                Assert.Equal(stock + "B", Assert.Single(grid.Rows.Cast<DataGridViewRow>()).Cells[0].FormattedValue);
             }
         }
 
