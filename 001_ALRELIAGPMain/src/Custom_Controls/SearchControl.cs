@@ -70,10 +70,11 @@ namespace ALRELIA.GP.Main.Custom_Controls
             // Mono's grid maps its columns to the item properties only when it binds (here also
             // when its handle is made), not when the list behind the binding source is replaced:
             // once bound while the source was null, the rows of a new list show empty cells. Nor
-            // does it let go of the row last made current before it lays out the new list's rows,
-            // so the grid is unbound as soon as the list behind the source changes.
+            // does it let go of the row last made current before it lays out the new list's rows.
+            // So the grid is unbound as soon as the list behind the source changes, and bound anew
+            // once the source has its new list.
             resultsBindingSource.CurrencyManager.MetaDataChanged += (s, e) => findDataGridView.DataSource = null;
-            resultsBindingSource.DataSourceChanged += (s, e) => { findDataGridView.DataSource = null; findDataGridView.DataSource = resultsBindingSource; };
+            resultsBindingSource.DataSourceChanged += (s, e) => findDataGridView.DataSource = resultsBindingSource;
             m_CaptureManager = a_CaptureManager;
             m_AutoAlignManager = a_autoManager;
             m_CameraManager = a_CameraManager;
