@@ -44,7 +44,17 @@ namespace ALRELIA.GP.Main
                     if (rdbGNdiamondCode.Checked)
                     {
                         var GPData = ALRELIA.GP.Logic.Managers.WS.WSManager.GetGPRecord(barcode, IDType.GNDC);
+                        if (GPData == null)
+                        {
+                            MessageBox.Show("Fendevo data not found for the control Number#" + barcode);
+                            continue;
+                        }
                         var LPrecord = WSManager.GetLPRecord(barcode);
+                        if (LPrecord == null)
+                        {
+                            MessageBox.Show("Light performance data not found for the control Number#" + barcode);
+                            continue;
+                        }
                         // Light-performance data is computed from the global record and its shape
                         // category.
                         ALRELIA.GP.gpIsiDevice.LPData Data = DataManager.CalCulateLPDataFromGlobla(LPrecord, GPData.ShapeCatName);
@@ -178,9 +188,9 @@ namespace ALRELIA.GP.Main
                                 ALRELIA.GP.gpIsiDevice.LPManager.GenerateGlowGIF(rawList, result.StoneNumber, service, shape, customer);
                             }
                         }
-                        catch (Exception)
+                        catch (Exception ex)
                         {
-
+                            MessageBox.Show("Scintillation image not generated for the control Number#" + barcode + ": " + ex.Message);
                         }
                     }
                 }
