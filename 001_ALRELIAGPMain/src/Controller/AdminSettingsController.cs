@@ -112,9 +112,11 @@ namespace ALRELIA.GP.Main.Controller
                 // True means no row holds this key yet, so the setting is inserted rather than
                 // updated.
                 bool flag = true;
+                int recID = 0;
                 if (reader.Read())
                 {
                     flag = false;
+                    recID = int.Parse(reader["RecID"].ToString());
                 }
                 // The reader must be closed before the same command and connection run the insert
                 // or update.
@@ -135,15 +137,14 @@ namespace ALRELIA.GP.Main.Controller
                 }
                 else
                 {
-                    // The update matches on data.RecID, not on the key, so the caller must pass
-                    // the RecID of the existing row, such as one read through GetItem. Only Value
-                    // changes here; Description keeps its stored text.
+                    // The update matches on the RecID of the row found by the lookup above. Only
+                    // Value changes here; Description keeps its stored text.
                     command.CommandText = @"UPDATE [dbo].[AdminSettings]
                                                SET  [Value] = @value                                                  
                                               Where [RecID] = @recID";
                     command.Parameters.Clear();
                     command.Parameters.Add(new SqlParameter("@value", data.Value));
-                    command.Parameters.Add(new SqlParameter("@recID", data.RecID));
+                    command.Parameters.Add(new SqlParameter("@recID", recID));
                     command.ExecuteNonQuery();
                 }
             }
