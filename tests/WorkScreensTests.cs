@@ -225,13 +225,17 @@ namespace ALRELIAGP.Tests
             }
         }
 
-        [Fact]
-        public void AllInOneSavesTheFingerprintLightPerformanceAndTopPhotoInOnePass()
+        [Theory]
+        [InlineData(true)]
+        [InlineData(false)]
+        public void AllInOneSavesTheFingerprintLightPerformanceAndTopPhotoInOnePass(bool lightPerformance)
         {
             OnStage(NewName("STONE-"));
             string stock = NewName("AIO");
             List<string> dialogs = new List<string>();
             Control panel;
+            // A station without light performance switches off the LP run after capture.
+            Settings.DoLPAfterCapture = lightPerformance;
             try
             {
                 using (Form host = Screen("AllInOne.AllInOne", out panel, aligner, camera, capture, device, lp, new ICImagingControl(), new ICImagingControl()))
@@ -253,7 +257,7 @@ namespace ALRELIAGP.Tests
                     Enter(panel, stock, "1.02");
                     Assert.Empty(Run(() => Find<Button>(panel, "Start_btn").PerformClick()));
                     Assert.Equal(new[] { "LargeDisplay", "SecPhotoCropping" }, dialogs);
-                    Assert.NotNull(Find<PictureBox>(panel, "LRpictureBox").Image);
+                    Assert.Equal(lightPerformance, Find<PictureBox>(panel, "LRpictureBox").Image != null);
                     Assert.NotNull(Find<PictureBox>(panel, "TPpictureBox").Image);
                     Assert.Empty(Run(() => Find<Button>(panel, "Savebutton").PerformClick()));
                 }
@@ -261,14 +265,19 @@ namespace ALRELIAGP.Tests
             finally
             {
                 camera.SetCameraNo(1);
+                Settings.DoLPAfterCapture = true;
             }
 
             GPRecord record = DataManager.GetGPRecord(stock);
             Assert.Equal(1.02m, record.Weight);
             using (LPData data = DataManager.getLPData(record.DiamondCode))
             {
-                Assert.Contains(data.LightReturnScale, new[] { "EXCELLENT", "VERY GOOD", "GOOD", "FAIR" });
-                Assert.NotNull(data.getRawImage(0));
+                Assert.Equal(lightPerformance, data != null);
+                if (lightPerformance)
+                {
+                    Assert.Contains(data.LightReturnScale, new[] { "EXCELLENT", "VERY GOOD", "GOOD", "FAIR" });
+                    Assert.NotNull(data.getRawImage(0));
+                }
             }
             Assert.NotNull(DataManager.GetSecPhoto(record.DiamondCode));
         }

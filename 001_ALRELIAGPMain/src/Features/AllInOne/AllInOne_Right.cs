@@ -90,10 +90,10 @@ namespace ALRELIA.GP.Main.Features.AllInOne
             // we built the top window scale two version round and fancy
             // I draw image on the code than used FileStream to create them
             FileStream fs = new FileStream("images/LP/Round/Scintillation/Excellent.jpg", FileMode.Open, FileAccess.Read);
-            ScRoundScale = (Bitmap)Bitmap.FromStream(fs);
+            ScRoundScale = new Bitmap(Bitmap.FromStream(fs));
             fs.Close();
             fs = new FileStream("images/LP/Fancy/Scintillation/Excellent.jpg", FileMode.Open, FileAccess.Read);
-            ScFancyScale = (Bitmap)Bitmap.FromStream(fs);
+            ScFancyScale = new Bitmap(Bitmap.FromStream(fs));
             fs.Close();
 
             if (Config.LocationCode.Contains("KSL"))
@@ -227,6 +227,12 @@ namespace ALRELIA.GP.Main.Features.AllInOne
 
                     txtReportNumber.Text = data.CertNo;
                     cmbReportLab.Text = data.ReportLab;
+
+                    if (Config.LocationCode == "FJD1")
+                    {
+                        txtRoughWeight.Text = data.Clarity;
+                        txtLotNumber.Text = data.Color;
+                    }
                 }
             }
 
@@ -248,8 +254,8 @@ namespace ALRELIA.GP.Main.Features.AllInOne
                 return;
             }
            
-            // Capture, the top photo and the return to stream mode run only in the else branch,
-            // that is, when every character passes isValidStoneNumber.
+            // Capture, the top photo and the return to stream mode run unless the operator
+            // cancels the invalid-character prompt.
             if (!isValidStoneNumber(stoneNumberTextBox.Text.Trim()))
             {
                 if (!String.IsNullOrEmpty(Settings.labelPrinter))
@@ -264,7 +270,6 @@ namespace ALRELIA.GP.Main.Features.AllInOne
                     }
                 }
             }
-            else
             {
                 // Snap mode covers GPCapture and the top photo. Stream mode is set again once
                 // Do_sec_New returns.
@@ -476,7 +481,7 @@ namespace ALRELIA.GP.Main.Features.AllInOne
             return true;
         }
         /// <summary>
-        /// Returns true when any of / \ : ? &gt; &lt; | occurs. An empty string gives false.
+        /// Returns true when any of / \ : * ? " &gt; &lt; | occurs. An empty string gives false.
         /// </summary>
         private bool checkAvoidCharacter(String stoneNumber)
         {
@@ -484,7 +489,9 @@ namespace ALRELIA.GP.Main.Features.AllInOne
             if ((stoneNumber.IndexOf("/") != -1)
                 || (stoneNumber.IndexOf("\\") != -1)
                 || (stoneNumber.IndexOf(":") != -1)
+                || (stoneNumber.IndexOf("*") != -1)
                 || (stoneNumber.IndexOf("?") != -1)
+                || (stoneNumber.IndexOf("\"") != -1)
                 || (stoneNumber.IndexOf(">") != -1)
                 || (stoneNumber.IndexOf("<") != -1)
                 || (stoneNumber.IndexOf("|") != -1) )
@@ -869,7 +876,7 @@ namespace ALRELIA.GP.Main.Features.AllInOne
                 // Read through a stream that is closed straight away, so the file is not left
                 // locked. It is deleted again on Clear and before the next top photo.
                 FileStream fs = new FileStream(@"C:\temp\GPSecPhoto.bmp", FileMode.Open, FileAccess.Read);
-                TPpictureBox.Image = (Bitmap)Image.FromStream(fs);
+                TPpictureBox.Image = new Bitmap(Image.FromStream(fs));
                 fs.Close();
 
                 //Determine LengthxWidth dimensions
@@ -1170,6 +1177,10 @@ namespace ALRELIA.GP.Main.Features.AllInOne
                     }
                 }
             }
+            else
+            {
+                return;
+            }
             // When camera 1 is not the active camera (Do_sec_New leaves it set to 2), the panel is
             // cleared and the primary live view is restored. ClearGUI takes about 6.5 s.
             if (m_CameraManager.CheckWhichCameraisEnable() != 1)
@@ -1246,12 +1257,15 @@ namespace ALRELIA.GP.Main.Features.AllInOne
                 string dimtwo = dimTwoTextBox.Text;
                 string depths = depthTextBox.Text;
 
-                // LPResults must have been filled by Do_LP. If it is null, this call throws into
-                // the catch after SaveRecord has already stored the main record.
-                LPResults.setStoneInfo(stonenumber, diamondCode, shape, shapecat, reportnumber, reportlab,
-                                       weights, dimone, dimtwo, depths);
-                LPResults.setMounted(Mounted_check.Checked);
-                DataManager.saveLPData(LPResults);
+                // LPResults is filled by Do_LP. When light performance did not run it is null and
+                // the LP record is skipped.
+                if (LPResults != null)
+                {
+                    LPResults.setStoneInfo(stonenumber, diamondCode, shape, shapecat, reportnumber, reportlab,
+                                           weights, dimone, dimtwo, depths);
+                    LPResults.setMounted(Mounted_check.Checked);
+                    DataManager.saveLPData(LPResults);
+                }
 
                 // An empty DiamondCode skips saving the top photo.
                 if (diamondCode.Length > 0)
