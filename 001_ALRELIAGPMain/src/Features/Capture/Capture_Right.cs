@@ -54,12 +54,11 @@ namespace ALRELIA.GP.Main.Features.Capture
 
 
             InitializeComponent();
-            // Returning here skips LPResults, the shape list, the search control setup and
-            // SetMode. Every handler repeats the login check before touching them.
+            // Setup continues without a user so the control works after a later login. Every
+            // handler repeats the login check before acting.
             if (ContextManager.CurrentUser == null)
             {
                 MessageBox.Show("Please Login to Fendevo.", "Login!", MessageBoxButtons.OK, MessageBoxIcon.Information);
-                return;
             }
 
             LPResults = new LPData();
@@ -840,6 +839,12 @@ namespace ALRELIA.GP.Main.Features.Capture
                     txtRoughWeight.Text = importData.RoughWeight == 0 ? "" : importData.RoughWeight.ToString("0.00");
                     txtReportNumber.Text = importData.CertNo;
                     cmbReportLab.Text = importData.ReportLab;
+
+                    if (Config.LocationCode == "FJD1")
+                    {
+                        txtRoughWeight.Text = importData.Clarity;
+                        txtLotNumber.Text = importData.Color;
+                    }
                 }
             }
 
@@ -999,10 +1004,11 @@ namespace ALRELIA.GP.Main.Features.Capture
                                     // A cancelled LP returns before SetMode(POST_CAPTURE), so Save
                                     // stays disabled and the camera stays in snap mode. Other
                                     // failures are logged and shown, and the capture continues
-                                    // with doLP still true.
+                                    // without LP data.
                                     if (x.Message.Contains("cancelled")) {
                                         return;
                                     }
+                                    doLP = false;
                                     Logging.LogException(x);
                                     MessageBox.Show(x.Message, "", MessageBoxButtons.OK);
                                 }
@@ -1423,7 +1429,7 @@ namespace ALRELIA.GP.Main.Features.Capture
             bool flag = false;
             // None of these characters is allowed in a Windows file name, and the stock number is
             // later used in folder and file names for images and PDFs.
-            if (stoneNumber.IndexOf("/") != -1 || stoneNumber.IndexOf("\\") != -1 || stoneNumber.IndexOf(":") != -1 || stoneNumber.IndexOf("?") != -1 || stoneNumber.IndexOf(">") != -1 || stoneNumber.IndexOf("<") != -1 || stoneNumber.IndexOf("|") != -1)
+            if (stoneNumber.IndexOf("/") != -1 || stoneNumber.IndexOf("\\") != -1 || stoneNumber.IndexOf(":") != -1 || stoneNumber.IndexOf("*") != -1 || stoneNumber.IndexOf("?") != -1 || stoneNumber.IndexOf("\"") != -1 || stoneNumber.IndexOf(">") != -1 || stoneNumber.IndexOf("<") != -1 || stoneNumber.IndexOf("|") != -1)
             {
                 flag = true;
             }
