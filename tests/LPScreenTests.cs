@@ -324,6 +324,14 @@ namespace ALRELIAGP.Tests
 
                 Find<RadioButton>(panel, "scintilationRadioBtn").Checked = true;
                 Assert.Same(Scale(panel, rightData.ScintillationScale), Find<PictureBox>(panel, "rightScaleImg").Image);
+
+                // A stone with a record but no LP data is refused, and no view shows anything for it.
+                string unmeasured = CapturedStone().StoneNumber;
+                Find<Button>(panel, "compareRightBtn").PerformClick();
+                Find<TextBox>(panel, "compareRightTxt").Text = unmeasured;
+                Assert.Equal(new[] { "No LP Data found for Stone# " + unmeasured }, ClosingMessages(Find<Button>(panel, "compareRightBtn").PerformClick));
+                Find<RadioButton>(panel, "lightReturnRadioBtn").Checked = true;
+                Assert.Null(Find<PictureBox>(panel, "compareLPRight").Image);
             }
         }
 

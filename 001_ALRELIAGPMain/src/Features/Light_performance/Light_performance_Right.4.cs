@@ -580,7 +580,7 @@ namespace ALRELIA.GP.Main.Features.Light_performance {
                     leftScaleImg.Image = getScale(lpDataLeft);
                 }
 
-                if (gpRecordRight != null | lpDataRight != null) {
+                if (gpRecordRight != null && lpDataRight != null) {
                     compareLPRight.Image = allImagesRight[16];
                     rightScaleImg.Image = getScale(lpDataRight);
                 }
@@ -633,7 +633,7 @@ namespace ALRELIA.GP.Main.Features.Light_performance {
                     leftScaleImg.Image = getScale(lpDataLeft);
                 }
 
-                if (gpRecordRight != null | lpDataRight != null) {
+                if (gpRecordRight != null && lpDataRight != null) {
                     compareLPRight.Image = symImageRight;
                     rightScaleImg.Image = getScale(lpDataRight);
                 }
@@ -683,7 +683,7 @@ namespace ALRELIA.GP.Main.Features.Light_performance {
                     leftScaleImg.Image = getScale(lpDataLeft);
                 }
 
-                if (gpRecordRight != null | lpDataRight != null) {
+                if (gpRecordRight != null && lpDataRight != null) {
                     compareLPRight.Image = allImagesRight[0];
                     rightScaleImg.Image = getScale(lpDataRight);
                 }
