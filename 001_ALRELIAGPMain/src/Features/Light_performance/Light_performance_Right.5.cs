@@ -267,9 +267,9 @@ namespace ALRELIA.GP.Main.Features.Light_performance
         {
             if (scintilationRadioBtn.Checked)
             {
-                // Cloning gives the dialog its own array. The Bitmap objects themselves are still
+                // Copying gives the dialog its own array and its own Bitmap objects, so none is
                 // shared with this screen.
-                Bitmap[] images = (Bitmap[])ScintillationEX.Clone();
+                Bitmap[] images = ScintillationEX.Select(b => b == null ? null : new Bitmap(b)).ToArray();
 
                 ScintillationDialog newDialog = new ScintillationDialog(images);
                 newDialog.Text += " Excellent";
@@ -284,7 +284,7 @@ namespace ALRELIA.GP.Main.Features.Light_performance
         {
             if (scintilationRadioBtn.Checked)
             {
-                Bitmap[] images = (Bitmap[])ScintillationF.Clone();
+                Bitmap[] images = ScintillationF.Select(b => b == null ? null : new Bitmap(b)).ToArray();
 
                 ScintillationDialog newDialog = new ScintillationDialog(images);
                 newDialog.Text += " Fair";
@@ -297,7 +297,7 @@ namespace ALRELIA.GP.Main.Features.Light_performance
         {
             if (scintilationRadioBtn.Checked)
             {
-                Bitmap[] images = (Bitmap[])ScintillationG.Clone();
+                Bitmap[] images = ScintillationG.Select(b => b == null ? null : new Bitmap(b)).ToArray();
 
                 ScintillationDialog newDialog = new ScintillationDialog(images);
                 newDialog.Text += " Good";
@@ -310,7 +310,7 @@ namespace ALRELIA.GP.Main.Features.Light_performance
         {
             if (scintilationRadioBtn.Checked)
             {
-                Bitmap[] images = (Bitmap[])ScintillationVG.Clone();
+                Bitmap[] images = ScintillationVG.Select(b => b == null ? null : new Bitmap(b)).ToArray();
 
                 ScintillationDialog newDialog = new ScintillationDialog(images);
                 newDialog.Text += " Very Good";
@@ -417,6 +417,7 @@ namespace ALRELIA.GP.Main.Features.Light_performance
 
                 if (lpDataLeft == null)
                 {
+                    gpRecordLeft = null;
                     MessageBox.Show("No LP Data found for Stone# " + compareLeftTxt.Text.Trim());
                     return;
                 }
@@ -796,11 +797,13 @@ namespace ALRELIA.GP.Main.Features.Light_performance
                 sb.Append("DiamondCode, Shape, Weight, OpticalSymScore, TotalSpot, Spot_Center, Spot_TR, Spot_MR, Spot_BR, Spot_BC, Spot_BL, Spot_ML, Spot_TL, Spot_TC, totalBrightness, Bright_Center, Bright_TR, Bright_MR, Bright_BR, Bright_BC, Bright_BL, Bright_ML, Bright_TL, Bright_TC");
                 sb.AppendLine();
 
-                // If a code has no stored data, the resulting exception falls to the catch below
-                // and no CSV is produced for any code.
+                // A code that has no stored data is skipped, and no row is written for it.
                 for (int i = 0; i < DiamondCodes.Count; i++)
                 {
                     LPData data = DataManager.getLPData(DiamondCodes[i]);
+
+                    if (data == null)
+                        continue;
 
                     // Regions 0–8 are rescored from the raw images and written back into the data
                     // before the values are read out.
