@@ -510,6 +510,7 @@ namespace ALRELIA.GP.Main.Features.Repair
                                 {
                                     return;
                                 }
+                                doLP = false;
                                 Logging.LogException(ex);
                                 MessageBox.Show(ex.Message, "", MessageBoxButtons.OK);
                             }
@@ -567,7 +568,7 @@ namespace ALRELIA.GP.Main.Features.Repair
         private bool checkAvoidCharacter(string stoneNumber)
         {
             bool is_contain = false;
-            if(stoneNumber.IndexOf("/")!=-1 || stoneNumber.IndexOf("\\")!=-1 || stoneNumber.IndexOf(":")!=-1 || stoneNumber.IndexOf("?")!=-1 || stoneNumber.IndexOf(">")!=-1 ||stoneNumber.IndexOf("<")!=-1 ||stoneNumber.IndexOf("|")!=-1)
+            if(stoneNumber.IndexOf("/")!=-1 || stoneNumber.IndexOf("\\")!=-1 || stoneNumber.IndexOf(":")!=-1 || stoneNumber.IndexOf("*")!=-1 || stoneNumber.IndexOf("?")!=-1 || stoneNumber.IndexOf("\"")!=-1 || stoneNumber.IndexOf(">")!=-1 ||stoneNumber.IndexOf("<")!=-1 ||stoneNumber.IndexOf("|")!=-1)
             {
                 is_contain = true;
             }
