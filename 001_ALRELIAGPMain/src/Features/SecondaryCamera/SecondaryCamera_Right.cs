@@ -121,7 +121,7 @@ namespace ALRELIA.GP.Main.Features.SecondaryCamera
             using (
                 var fs = new FileStream("C:\\Fendevo 5\\temp\\NewCameraBrillanceBG.bmp", FileMode.Open, FileAccess.Read))
             {
-                imgSource = (Bitmap) Image.FromStream(fs);
+                imgSource = new Bitmap(Image.FromStream(fs));
             }
             //get smaller SmallerIMage place
             int startX = 320 - smallerIMage.Width/2;
@@ -286,6 +286,11 @@ namespace ALRELIA.GP.Main.Features.SecondaryCamera
             catch (Exception ex)
             {
                 Trace.WriteLine(ex.Message);
+            }
+            finally
+            {
+                if (helpoutput != null) helpoutput.Dispose();
+                if (output != null) output.Dispose();
             }
             #endregion
         }
@@ -881,8 +886,8 @@ namespace ALRELIA.GP.Main.Features.SecondaryCamera
                 }
             }
             //cut out the outer circle band
-            var newrect = new Rectangle(DiaPoint3.X, DiaPoint1.Y, DiaPoint4.X - DiaPoint3.X + 1,
-                DiaPoint2.Y - DiaPoint1.Y + 1);
+            var newrect = new Rectangle(DiaPoint3.X, DiaPoint2.Y, DiaPoint4.X - DiaPoint3.X + 1,
+                DiaPoint1.Y - DiaPoint2.Y + 1);
             var partBitmap = new Bitmap(newrect.Width, newrect.Height);
             using (Graphics g = Graphics.FromImage(partBitmap))
             {
@@ -1001,7 +1006,7 @@ namespace ALRELIA.GP.Main.Features.SecondaryCamera
                 var fs = new FileStream("C:\\Fendevo 5\\temp\\NewCameraBrillanceBG.bmp", FileMode.Open, FileAccess.Read)
                 )
             {
-                imgSource = (Bitmap) Image.FromStream(fs);
+                imgSource = new Bitmap(Image.FromStream(fs));
             }
             Bitmap smallerIMage = BitmapManager.resizeImage(imgSource, orginal_width, orginal_height);
 
