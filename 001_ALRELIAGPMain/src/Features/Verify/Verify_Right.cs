@@ -165,7 +165,8 @@ namespace ALRELIA.GP.Main.Features.Verify
             // stored weight, and 1 otherwise.
             if (Config.LocationCode == "BDL1" && !gpRecord.ShapeCatName.ToLower().Contains("round") && !gpRecord.ShapeCatName.ToLower().Contains("square") && !gpRecord.ShapeCatName.ToLower().Contains("pear") )
             {
-                if(gpRecord.Weight==decimal.Parse(WeightTxt.Text.Trim()))
+                decimal enteredWeight;
+                if(decimal.TryParse(WeightTxt.Text.Trim(), out enteredWeight) && gpRecord.Weight==enteredWeight)
                     Config.label_copies = 10;
                 else
                     Config.label_copies = 1;
@@ -425,6 +426,8 @@ namespace ALRELIA.GP.Main.Features.Verify
             if (e.KeyChar == (char)13 && Config.LocationCode == "KEL1")
             {
                 String str = stoneNumbertextBox.Text.Trim();
+                if (str.Length < 4)
+                    return;
                 // The character at index 3 is replaced by a dash. For example, "ABC1234" becomes
                 // "ABC-234".
                 String str2 = str.Substring(0, 3) + "-" + str.Substring(4, str.Length - 4);
