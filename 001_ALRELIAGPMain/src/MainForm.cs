@@ -255,9 +255,10 @@ namespace ALRELIA.GP.Main
 				DialogResult dres = frm.ShowDialog();
 				if (dres != DialogResult.OK)
 				{
-					// Close inside Load does not leave this method. After a cancelled login or a
+					// Close inside Load does not leave this method, so it returns here. After a
 					// caught error, the statements below this try block still run.
 					this.Close();
+					return;
 				}
 			}
 			catch (Exception ex)
@@ -456,13 +457,13 @@ namespace ALRELIA.GP.Main
 					newFeature = AllInOneFeature;
 
 					// When CheckWhichCameraisEnable returns 2 or 3 and the second control is not
-					// live, the SecondaryCamera feature's stream is stopped and icImagingControl2
+					// live, the SecondaryCamera feature's stream, if created, is stopped and icImagingControl2
 					// is started. The same block is repeated in each feature case.
 					if (m_CameraManager.CheckWhichCameraisEnable() == 3 || m_CameraManager.CheckWhichCameraisEnable() == 2)
 					{
 						if (!icImagingControl2.LiveVideoRunning)
 						{
-							((SecondaryCamera) SecondaryCamera).StopStreamming();
+							if (SecondaryCamera != null) ((SecondaryCamera) SecondaryCamera).StopStreamming();
 							icImagingControl2.Visible = true;
 							icImagingControl1.Visible = false;
 							// Device is assigned before VideoFormat and DeviceFrameRate because
@@ -489,7 +490,7 @@ namespace ALRELIA.GP.Main
 					{
 						if (!icImagingControl2.LiveVideoRunning)
 						{
-							((SecondaryCamera) SecondaryCamera).StopStreamming();
+							if (SecondaryCamera != null) ((SecondaryCamera) SecondaryCamera).StopStreamming();
 							icImagingControl2.Visible = true;
 							icImagingControl1.Visible = false;
 							icImagingControl2.Device = gpConfig.Settings.SecondaryCameraName;
@@ -522,7 +523,7 @@ namespace ALRELIA.GP.Main
 					{
 						if (!icImagingControl2.LiveVideoRunning)
 						{
-							((SecondaryCamera) SecondaryCamera).StopStreamming();
+							if (SecondaryCamera != null) ((SecondaryCamera) SecondaryCamera).StopStreamming();
 							icImagingControl2.Visible = true;
 							icImagingControl1.Visible = false;
 							icImagingControl2.Device = gpConfig.Settings.SecondaryCameraName;
@@ -553,7 +554,7 @@ namespace ALRELIA.GP.Main
 					{
 						if (!icImagingControl2.LiveVideoRunning)
 						{
-							((SecondaryCamera) SecondaryCamera).StopStreamming();
+							if (SecondaryCamera != null) ((SecondaryCamera) SecondaryCamera).StopStreamming();
 							icImagingControl2.Visible = true;
 							icImagingControl1.Visible = false;
 							icImagingControl2.Device = gpConfig.Settings.SecondaryCameraName;
@@ -579,7 +580,7 @@ namespace ALRELIA.GP.Main
 					{
 						if (!icImagingControl2.LiveVideoRunning)
 						{
-							((SecondaryCamera) SecondaryCamera).StopStreamming();
+							if (SecondaryCamera != null) ((SecondaryCamera) SecondaryCamera).StopStreamming();
 							icImagingControl2.Visible = true;
 							icImagingControl1.Visible = false;
 							icImagingControl2.Device = gpConfig.Settings.SecondaryCameraName;
@@ -604,7 +605,7 @@ namespace ALRELIA.GP.Main
 					{
 						if (!icImagingControl2.LiveVideoRunning)
 						{
-							((SecondaryCamera) SecondaryCamera).StopStreamming();
+							if (SecondaryCamera != null) ((SecondaryCamera) SecondaryCamera).StopStreamming();
 							icImagingControl2.Visible = true;
 							icImagingControl1.Visible = false;
 							icImagingControl2.Device = gpConfig.Settings.SecondaryCameraName;
@@ -629,7 +630,7 @@ namespace ALRELIA.GP.Main
 					{
 						if (!icImagingControl2.LiveVideoRunning)
 						{
-							((SecondaryCamera) SecondaryCamera).StopStreamming();
+							if (SecondaryCamera != null) ((SecondaryCamera) SecondaryCamera).StopStreamming();
 							icImagingControl2.Visible = true;
 							icImagingControl1.Visible = false;
 							icImagingControl2.Device = gpConfig.Settings.SecondaryCameraName;
@@ -654,7 +655,7 @@ namespace ALRELIA.GP.Main
 					{
 						if (!icImagingControl2.LiveVideoRunning)
 						{
-							((SecondaryCamera) SecondaryCamera).StopStreamming();
+							if (SecondaryCamera != null) ((SecondaryCamera) SecondaryCamera).StopStreamming();
 							icImagingControl2.Visible = true;
 							icImagingControl1.Visible = false;
 							icImagingControl2.Device = gpConfig.Settings.SecondaryCameraName;
@@ -678,7 +679,7 @@ namespace ALRELIA.GP.Main
 					{
 						if (!icImagingControl2.LiveVideoRunning)
 						{
-							((SecondaryCamera) SecondaryCamera).StopStreamming();
+							if (SecondaryCamera != null) ((SecondaryCamera) SecondaryCamera).StopStreamming();
 							icImagingControl2.Visible = true;
 							icImagingControl1.Visible = false;
 							icImagingControl2.Device = gpConfig.Settings.SecondaryCameraName;
@@ -703,7 +704,7 @@ namespace ALRELIA.GP.Main
 					{
 						if (!icImagingControl2.LiveVideoRunning)
 						{
-							((SecondaryCamera)SecondaryCamera).StopStreamming();
+							if (SecondaryCamera != null) ((SecondaryCamera)SecondaryCamera).StopStreamming();
 							icImagingControl2.Visible = true;
 							icImagingControl1.Visible = false;
 							icImagingControl2.Device = gpConfig.Settings.SecondaryCameraName;
@@ -772,7 +773,7 @@ namespace ALRELIA.GP.Main
                     {
                         if (icImagingControl1.LiveVideoRunning) { icImagingControl1.LiveStop(); }
                         if (icImagingControl2.LiveVideoRunning) { icImagingControl2.LiveStop(); }
-                        if (m_CameraManager.CheckWhichCameraisEnable() == 3)
+                        if (m_CameraManager.CheckWhichCameraisEnable() == 3 && SecondaryCamera != null)
                         {
                             ((SecondaryCamera)SecondaryCamera).StopStreamming();
                         }
@@ -810,7 +811,7 @@ namespace ALRELIA.GP.Main
                         {
                             icImagingControl2.LiveStop();
                         }
-                        if (m_CameraManager.CheckWhichCameraisEnable() == 3)
+                        if (m_CameraManager.CheckWhichCameraisEnable() == 3 && SecondaryCamera != null)
                         {
                             ((SecondaryCamera)SecondaryCamera).StopStreamming();
                         }
@@ -830,7 +831,7 @@ namespace ALRELIA.GP.Main
                         {
                             icImagingControl2.LiveStop();
                         }
-                        if (m_CameraManager.CheckWhichCameraisEnable() == 3)
+                        if (m_CameraManager.CheckWhichCameraisEnable() == 3 && SecondaryCamera != null)
                         {
                             ((SecondaryCamera)SecondaryCamera).StopStreamming();
                         }
@@ -900,7 +901,7 @@ namespace ALRELIA.GP.Main
 						{
 							if (!icImagingControl2.LiveVideoRunning)
 							{
-								((SecondaryCamera)SecondaryCamera).StopStreamming();
+								if (SecondaryCamera != null) ((SecondaryCamera)SecondaryCamera).StopStreamming();
 								icImagingControl2.Visible = true;
 								icImagingControl1.Visible = false;
 								icImagingControl2.Device = gpConfig.Settings.SecondaryCameraName;
@@ -1673,11 +1674,12 @@ namespace ALRELIA.GP.Main
 				LoginForm frm = new LoginForm();
 				DialogResult dres = frm.ShowDialog();
 
-				// Close does not return from this method, so the lines below still run.
+				// Close does not return from this method, so it returns here.
 				if (dres != DialogResult.OK)
 				{
 					//user canceled So close application
 					Close();
+					return;
 				}
 
 				ChangeLogin.Text = "Logout";
