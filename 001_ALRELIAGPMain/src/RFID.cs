@@ -249,7 +249,7 @@ namespace ALRELIA.GP.Main
                             // A copy is passed so subscribers are not handed the live set that the
                             // next scan clears.
                             x.AddRange(tags.ToArray());
-                            MessageBox.Show(string.Join(Environment.NewLine, tags));
+                            ThreadPool.QueueUserWorkItem(state => MessageBox.Show((string)state), string.Join(Environment.NewLine, tags));
                             CallscanCompleteDel(x);
                         }
                         break;
