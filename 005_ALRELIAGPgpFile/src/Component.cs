@@ -253,7 +253,16 @@ namespace ALRELIA.GP.gpFile
             bmp.UnlockBits(monoBmpData);
 
             // CreateBitmap reads the pixel bytes straight from the array's address.
-            IntPtr hDDBBmp = CreateBitmap(bmp.Width, bmp.Height, 1, 1, System.Runtime.InteropServices.Marshal.UnsafeAddrOfPinnedArrayElement(monoBmpPixels, 0));
+            GCHandle pin = GCHandle.Alloc(monoBmpPixels, GCHandleType.Pinned);
+            IntPtr hDDBBmp;
+            try
+            {
+                hDDBBmp = CreateBitmap(bmp.Width, bmp.Height, 1, 1, System.Runtime.InteropServices.Marshal.UnsafeAddrOfPinnedArrayElement(monoBmpPixels, 0));
+            }
+            finally
+            {
+                pin.Free();
+            }
 
             return hDDBBmp;
         }
