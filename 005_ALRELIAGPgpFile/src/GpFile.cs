@@ -180,8 +180,7 @@ namespace ALRELIA.GP.gpFile
                 byte[] lengthBytes = BitConverter.GetBytes(fieldLength);
                 fileStream.Write(lengthBytes, 0, lengthBytes.Length);
 
-                lengthBytes = BitConverter.GetBytes(b);
-                fileStream.Write(lengthBytes, 0, lengthBytes.Length);
+                fileStream.WriteByte(b);
 
             }
 
@@ -300,7 +299,8 @@ namespace ALRELIA.GP.gpFile
             byte[] fieldIdBytes = BitConverter.GetBytes(fieldId);
             fileStream.Write(fieldIdBytes, 0, fieldIdBytes.Length);
 
-            // The length is a signed 16-bit value, so data over 32767 bytes overflows it.
+            // The length is a signed 16-bit value, so data over 32767 bytes cannot be written.
+            if (rleData.Length > Int16.MaxValue) throw new IsiException("WriteRle: Image data too large");
             Int16 fieldLength = (Int16)(rleData.Length);
 
             // Length in bytes.
