@@ -8,7 +8,7 @@ dotnet build ALRELIAGP.slnx -nologo -v q
 DATA=/tmp/fendevo/data
 bash stubs/stop-servers.sh "$DATA" >/dev/null 2>&1 || true
 bash stubs/start-servers.sh "$DATA"
-trap 'bash stubs/stop-servers.sh "$DATA"' EXIT
+trap "bash '$PWD/stubs/stop-servers.sh' '$DATA'" EXIT
 # The simulated scanner's stage: the stone named in this file (App.config SimulatedStageFile).
 [ -s /tmp/fendevo/stage.txt ] || echo "STONE-1" > /tmp/fendevo/stage.txt
 cd 001_ALRELIAGPMain/bin/Debug/net48
