@@ -11,5 +11,5 @@ bash stubs/start-servers.sh "$DATA"
 trap "bash '$PWD/stubs/stop-servers.sh' '$DATA'" EXIT
 # The simulated scanner's stage: the stone named in this file (App.config SimulatedStageFile).
 [ -s /tmp/fendevo/stage.txt ] || echo "STONE-1" > /tmp/fendevo/stage.txt
-cd 001_ALRELIAGPMain/bin/Debug/net48
+cd ALRELIA.GP.Main/bin/Debug/net48
 mono ALRELIA.GP.Main.exe

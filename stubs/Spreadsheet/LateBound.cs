@@ -1,6 +1,6 @@
 // Stand-in for the spreadsheet program's late-bound (IDispatch) object model: hands out its
 // objects as proxies that a caller casts to the project's own interop interfaces
-// (Microsoft.Office.Interop.Excel in 001), each call reaching the member of the same name here.
+// (Microsoft.Office.Interop.Excel in ALRELIA.GP.Main), each call reaching the member of the same name here.
 using System;
 using System.Linq;
 using System.Reflection;
