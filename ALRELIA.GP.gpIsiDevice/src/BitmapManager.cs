@@ -108,6 +108,18 @@ namespace ALRELIA.GP.gpIsiDevice
             return 8 + Math.Max(0, rawPower) / 64;
         }
 
+        /// <summary>
+        /// The image read from the stream, copied so that it no longer needs the stream, which the
+        /// caller may close.
+        /// </summary>
+        public static Bitmap copyFromStream(System.IO.Stream stream)
+        {
+            using (Image img = Image.FromStream(stream))
+            {
+                return new Bitmap(img);
+            }
+        }
+
         /// <summary>Scales an image to the given size with high-quality interpolation.</summary>
         public static Bitmap resizeImage(Image img, int width, int height)
         {

@@ -90,10 +90,10 @@ namespace ALRELIA.GP.Main.Features.AllInOne
             // we built the top window scale two version round and fancy
             // I draw image on the code than used FileStream to create them
             FileStream fs = new FileStream("images/LP/Round/Scintillation/Excellent.jpg", FileMode.Open, FileAccess.Read);
-            ScRoundScale = new Bitmap(Bitmap.FromStream(fs));
+            ScRoundScale = BitmapManager.copyFromStream(fs);
             fs.Close();
             fs = new FileStream("images/LP/Fancy/Scintillation/Excellent.jpg", FileMode.Open, FileAccess.Read);
-            ScFancyScale = new Bitmap(Bitmap.FromStream(fs));
+            ScFancyScale = BitmapManager.copyFromStream(fs);
             fs.Close();
 
             if (Config.LocationCode.Contains("KSL"))
@@ -876,7 +876,7 @@ namespace ALRELIA.GP.Main.Features.AllInOne
                 // Read through a stream that is closed straight away, so the file is not left
                 // locked. It is deleted again on Clear and before the next top photo.
                 FileStream fs = new FileStream(@"C:\temp\GPSecPhoto.bmp", FileMode.Open, FileAccess.Read);
-                TPpictureBox.Image = new Bitmap(Image.FromStream(fs));
+                TPpictureBox.Image = BitmapManager.copyFromStream(fs);
                 fs.Close();
 
                 //Determine LengthxWidth dimensions

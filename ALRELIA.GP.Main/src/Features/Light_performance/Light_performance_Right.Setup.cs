@@ -45,123 +45,123 @@ namespace ALRELIA.GP.Main.Features.Light_performance
 
             //Loading Scale images
             System.IO.FileStream fs = new System.IO.FileStream("images/GP_Scale_Horizontal_Blank.jpg", System.IO.FileMode.Open, System.IO.FileAccess.Read);
-            DefaultScale = LoadBitmap(fs);
+            DefaultScale = BitmapManager.copyFromStream(fs);
             fs.Close();
             fs = new System.IO.FileStream("images/GP_Scale_Horizontal_EX.jpg", System.IO.FileMode.Open, System.IO.FileAccess.Read);
-            EXScale = LoadBitmap(fs);
+            EXScale = BitmapManager.copyFromStream(fs);
             fs.Close();
             fs = new System.IO.FileStream("images/GP_Scale_Horizontal_VG.jpg", System.IO.FileMode.Open, System.IO.FileAccess.Read);
-            VGScale = LoadBitmap(fs);
+            VGScale = BitmapManager.copyFromStream(fs);
             fs.Close();
             fs = new System.IO.FileStream("images/GP_Scale_Horizontal_G.jpg", System.IO.FileMode.Open, System.IO.FileAccess.Read);
-            GScale = LoadBitmap(fs);
+            GScale = BitmapManager.copyFromStream(fs);
             fs.Close();
             fs = new System.IO.FileStream("images/GP_Scale_Horizontal_F.jpg", System.IO.FileMode.Open, System.IO.FileAccess.Read);
-            FScale = LoadBitmap(fs);
+            FScale = BitmapManager.copyFromStream(fs);
             fs.Close();
 
             //Loading images for QDA: Round
             //Optical symmetry
             fs = new System.IO.FileStream("images/LP/Round/OpticalSymmetry/GP_OS_EX.JPG", System.IO.FileMode.Open, System.IO.FileAccess.Read);
-            OptSym_EX_RD = LoadBitmap(fs);
+            OptSym_EX_RD = BitmapManager.copyFromStream(fs);
             fs.Close();
 
             fs = new System.IO.FileStream("images/LP/Round/OpticalSymmetry/GP_OS_VG.JPG", System.IO.FileMode.Open, System.IO.FileAccess.Read);
-            OptSym_VG_RD = LoadBitmap(fs);
+            OptSym_VG_RD = BitmapManager.copyFromStream(fs);
             fs.Close();
 
             fs = new System.IO.FileStream("images/LP/Round/OpticalSymmetry/GP_OS_G.JPG", System.IO.FileMode.Open, System.IO.FileAccess.Read);
-            OptSym_G_RD = LoadBitmap(fs);
+            OptSym_G_RD = BitmapManager.copyFromStream(fs);
             fs.Close();
 
             fs = new System.IO.FileStream("images/LP/Round/OpticalSymmetry/GP_OS_F.JPG", System.IO.FileMode.Open, System.IO.FileAccess.Read);
-            OptSym_F_RD = LoadBitmap(fs);
+            OptSym_F_RD = BitmapManager.copyFromStream(fs);
             fs.Close();
 
             //Light Return
             fs = new System.IO.FileStream("images/LP/Round/LightReturn/GP_LR_EX.JPG", System.IO.FileMode.Open, System.IO.FileAccess.Read);
-            LightReturn_EX_RD = LoadBitmap(fs);
+            LightReturn_EX_RD = BitmapManager.copyFromStream(fs);
             fs.Close();
 
             fs = new System.IO.FileStream("images/LP/Round/LightReturn/GP_LR_VG.JPG", System.IO.FileMode.Open, System.IO.FileAccess.Read);
-            LightReturn_VG_RD = LoadBitmap(fs);
+            LightReturn_VG_RD = BitmapManager.copyFromStream(fs);
             fs.Close();
 
             fs = new System.IO.FileStream("images/LP/Round/LightReturn/GP_LR_G.JPG", System.IO.FileMode.Open, System.IO.FileAccess.Read);
-            LightReturn_G_RD = LoadBitmap(fs);
+            LightReturn_G_RD = BitmapManager.copyFromStream(fs);
             fs.Close();
 
             fs = new System.IO.FileStream("images/LP/Round/LightReturn/GP_LR_F.JPG", System.IO.FileMode.Open, System.IO.FileAccess.Read);
-            LightReturn_F_RD = LoadBitmap(fs);
+            LightReturn_F_RD = BitmapManager.copyFromStream(fs);
             fs.Close();
 
             //Scintillation
             fs = new System.IO.FileStream("images/LP/Round/Scintillation/Excellent.jpg", System.IO.FileMode.Open, System.IO.FileAccess.Read);
-            Scintillation_EX_RD = LoadBitmap(fs);
+            Scintillation_EX_RD = BitmapManager.copyFromStream(fs);
             fs.Close();
 
             fs = new System.IO.FileStream("images/LP/Round/Scintillation/VeryGood.jpg", System.IO.FileMode.Open, System.IO.FileAccess.Read);
-            Scintillation_VG_RD = LoadBitmap(fs);
+            Scintillation_VG_RD = BitmapManager.copyFromStream(fs);
             fs.Close();
 
             fs = new System.IO.FileStream("images/LP/Round/Scintillation/Good.jpg", System.IO.FileMode.Open, System.IO.FileAccess.Read);
-            Scintillation_G_RD = LoadBitmap(fs);
+            Scintillation_G_RD = BitmapManager.copyFromStream(fs);
             fs.Close();
 
             fs = new System.IO.FileStream("images/LP/Round/Scintillation/Fair.jpg", System.IO.FileMode.Open, System.IO.FileAccess.Read);
-            Scintillation_F_RD = LoadBitmap(fs);
+            Scintillation_F_RD = BitmapManager.copyFromStream(fs);
             fs.Close();
 
             //Loading images for QDA: Fancy
             //Optical symmetry
             fs = new System.IO.FileStream("images/LP/Fancy/OpticalSymmetry/EX.bmp", System.IO.FileMode.Open, System.IO.FileAccess.Read);
-            OptSym_EX_FCY = LoadBitmap(fs);
+            OptSym_EX_FCY = BitmapManager.copyFromStream(fs);
             fs.Close();
 
             fs = new System.IO.FileStream("images/LP/Fancy/OpticalSymmetry/VG.bmp", System.IO.FileMode.Open, System.IO.FileAccess.Read);
-            OptSym_VG_FCY = LoadBitmap(fs);
+            OptSym_VG_FCY = BitmapManager.copyFromStream(fs);
             fs.Close();
 
             fs = new System.IO.FileStream("images/LP/Fancy/OpticalSymmetry/G.bmp", System.IO.FileMode.Open, System.IO.FileAccess.Read);
-            OptSym_G_FCY = LoadBitmap(fs);
+            OptSym_G_FCY = BitmapManager.copyFromStream(fs);
             fs.Close();
 
             fs = new System.IO.FileStream("images/LP/Fancy/OpticalSymmetry/F.bmp", System.IO.FileMode.Open, System.IO.FileAccess.Read);
-            OptSym_F_FCY = LoadBitmap(fs);
+            OptSym_F_FCY = BitmapManager.copyFromStream(fs);
             fs.Close();
 
             //Light Return
             fs = new System.IO.FileStream("images/LP/Fancy/LightReturn/EX.bmp", System.IO.FileMode.Open, System.IO.FileAccess.Read);
-            LightReturn_EX_FCY = LoadBitmap(fs);
+            LightReturn_EX_FCY = BitmapManager.copyFromStream(fs);
             fs.Close();
 
             fs = new System.IO.FileStream("images/LP/Fancy/LightReturn/VG.bmp", System.IO.FileMode.Open, System.IO.FileAccess.Read);
-            LightReturn_VG_FCY = LoadBitmap(fs);
+            LightReturn_VG_FCY = BitmapManager.copyFromStream(fs);
             fs.Close();
 
             fs = new System.IO.FileStream("images/LP/Fancy/LightReturn/G.bmp", System.IO.FileMode.Open, System.IO.FileAccess.Read);
-            LightReturn_G_FCY = LoadBitmap(fs);
+            LightReturn_G_FCY = BitmapManager.copyFromStream(fs);
             fs.Close();
 
             fs = new System.IO.FileStream("images/LP/Fancy/LightReturn/F.bmp", System.IO.FileMode.Open, System.IO.FileAccess.Read);
-            LightReturn_F_FCY = LoadBitmap(fs);
+            LightReturn_F_FCY = BitmapManager.copyFromStream(fs);
             fs.Close();
 
             //Scintillation
             fs = new System.IO.FileStream("images/LP/Fancy/Scintillation/Excellent.jpg", System.IO.FileMode.Open, System.IO.FileAccess.Read);
-            Scintillation_EX_FCY = LoadBitmap(fs);
+            Scintillation_EX_FCY = BitmapManager.copyFromStream(fs);
             fs.Close();
 
             fs = new System.IO.FileStream("images/LP/Fancy/Scintillation/VeryGood.jpg", System.IO.FileMode.Open, System.IO.FileAccess.Read);
-            Scintillation_VG_FCY = LoadBitmap(fs);
+            Scintillation_VG_FCY = BitmapManager.copyFromStream(fs);
             fs.Close();
 
             fs = new System.IO.FileStream("images/LP/Fancy/Scintillation/Good.jpg", System.IO.FileMode.Open, System.IO.FileAccess.Read);
-            Scintillation_G_FCY = LoadBitmap(fs);
+            Scintillation_G_FCY = BitmapManager.copyFromStream(fs);
             fs.Close();
 
             fs = new System.IO.FileStream("images/LP/Fancy/Scintillation/Fair.jpg", System.IO.FileMode.Open, System.IO.FileAccess.Read);
-            Scintillation_F_FCY = LoadBitmap(fs);
+            Scintillation_F_FCY = BitmapManager.copyFromStream(fs);
             fs.Close();
 
             //Round
@@ -180,19 +180,19 @@ namespace ALRELIA.GP.Main.Features.Light_performance
             for (int i = 0; i < 9; i++)
             {
                 fs = new System.IO.FileStream("images/LP/Round/Scintillation/Excellent/" + i + ".bmp", System.IO.FileMode.Open, System.IO.FileAccess.Read);
-                ScintillationEX_RD[j] = LoadBitmap(fs);
+                ScintillationEX_RD[j] = BitmapManager.copyFromStream(fs);
                 fs.Close();
 
                 fs = new System.IO.FileStream("images/LP/Round/Scintillation/VeryGood/" + i + ".bmp", System.IO.FileMode.Open, System.IO.FileAccess.Read);
-                ScintillationVG_RD[j] = LoadBitmap(fs);
+                ScintillationVG_RD[j] = BitmapManager.copyFromStream(fs);
                 fs.Close();
 
                 fs = new System.IO.FileStream("images/LP/Round/Scintillation/Good/" + i + ".bmp", System.IO.FileMode.Open, System.IO.FileAccess.Read);
-                ScintillationG_RD[j] = LoadBitmap(fs);
+                ScintillationG_RD[j] = BitmapManager.copyFromStream(fs);
                 fs.Close();
 
                 fs = new System.IO.FileStream("images/LP/Round/Scintillation/Fair/" + i + ".bmp", System.IO.FileMode.Open, System.IO.FileAccess.Read);
-                ScintillationF_RD[j] = LoadBitmap(fs);
+                ScintillationF_RD[j] = BitmapManager.copyFromStream(fs);
                 fs.Close();
 
                 j++;
@@ -205,19 +205,19 @@ namespace ALRELIA.GP.Main.Features.Light_performance
             for (int i = 0; i < 8; i++)
             {
                 fs = new System.IO.FileStream("images/LP/Round/Scintillation/Excellent/Ex" + i + ".bmp", System.IO.FileMode.Open, System.IO.FileAccess.Read);
-                ScintillationEX_RD[j] = LoadBitmap(fs);
+                ScintillationEX_RD[j] = BitmapManager.copyFromStream(fs);
                 fs.Close();
 
                 fs = new System.IO.FileStream("images/LP/Round/Scintillation/VeryGood/VG" + i + ".bmp", System.IO.FileMode.Open, System.IO.FileAccess.Read);
-                ScintillationVG_RD[j] = LoadBitmap(fs);
+                ScintillationVG_RD[j] = BitmapManager.copyFromStream(fs);
                 fs.Close();
 
                 fs = new System.IO.FileStream("images/LP/Round/Scintillation/Good/G" + i + ".bmp", System.IO.FileMode.Open, System.IO.FileAccess.Read);
-                ScintillationG_RD[j] = LoadBitmap(fs);
+                ScintillationG_RD[j] = BitmapManager.copyFromStream(fs);
                 fs.Close();
 
                 fs = new System.IO.FileStream("images/LP/Round/Scintillation/Fair/F" + i + ".bmp", System.IO.FileMode.Open, System.IO.FileAccess.Read);
-                ScintillationF_RD[j] = LoadBitmap(fs);
+                ScintillationF_RD[j] = BitmapManager.copyFromStream(fs);
                 fs.Close();
 
                 j++;
@@ -227,19 +227,19 @@ namespace ALRELIA.GP.Main.Features.Light_performance
             for (int i = 0; i < 17; i++)
             {
                 fs = new System.IO.FileStream("images/LP/Fancy/Scintillation/EX/" + i + ".bmp", System.IO.FileMode.Open, System.IO.FileAccess.Read);
-                ScintillationEX_FCY[i] = LoadBitmap(fs);
+                ScintillationEX_FCY[i] = BitmapManager.copyFromStream(fs);
                 fs.Close();
 
                 fs = new System.IO.FileStream("images/LP/Fancy/Scintillation/VG/" + i + ".bmp", System.IO.FileMode.Open, System.IO.FileAccess.Read);
-                ScintillationVG_FCY[i] = LoadBitmap(fs);
+                ScintillationVG_FCY[i] = BitmapManager.copyFromStream(fs);
                 fs.Close();
 
                 fs = new System.IO.FileStream("images/LP/Fancy/Scintillation/G/" + i + ".bmp", System.IO.FileMode.Open, System.IO.FileAccess.Read);
-                ScintillationG_FCY[i] = LoadBitmap(fs);
+                ScintillationG_FCY[i] = BitmapManager.copyFromStream(fs);
                 fs.Close();
 
                 fs = new System.IO.FileStream("images/LP/Fancy/Scintillation/F/" + i + ".bmp", System.IO.FileMode.Open, System.IO.FileAccess.Read);
-                ScintillationF_FCY[i] = LoadBitmap(fs);
+                ScintillationF_FCY[i] = BitmapManager.copyFromStream(fs);
                 fs.Close();
             }            
 
@@ -273,14 +273,6 @@ namespace ALRELIA.GP.Main.Features.Light_performance
                 OS_Scale_Vertical_VG_FANCY = iTextSharp.text.Image.GetInstance(new System.IO.FileStream("images/GP_OS_FANCY_Scale_Vertical_VG.jpg", System.IO.FileMode.Open, System.IO.FileAccess.Read, System.IO.FileShare.Read));
                 OS_Scale_Vertical_EX_FANCY = iTextSharp.text.Image.GetInstance(new System.IO.FileStream("images/GP_OS_FANCY_Scale_Vertical_EX.jpg", System.IO.FileMode.Open, System.IO.FileAccess.Read, System.IO.FileShare.Read));
         
-        }
-
-        private static Bitmap LoadBitmap(System.IO.FileStream fs)
-        {
-            using (System.Drawing.Image img = Bitmap.FromStream(fs))
-            {
-                return new Bitmap(img);
-            }
         }
 
         /// <summary>

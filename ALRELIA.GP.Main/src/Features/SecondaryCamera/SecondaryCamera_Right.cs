@@ -121,7 +121,7 @@ namespace ALRELIA.GP.Main.Features.SecondaryCamera
             using (
                 var fs = new FileStream("C:\\Fendevo 5\\temp\\NewCameraBrillanceBG.bmp", FileMode.Open, FileAccess.Read))
             {
-                imgSource = new Bitmap(Image.FromStream(fs));
+                imgSource = BitmapManager.copyFromStream(fs);
             }
             //get smaller SmallerIMage place
             int startX = 320 - smallerIMage.Width/2;
@@ -1006,7 +1006,7 @@ namespace ALRELIA.GP.Main.Features.SecondaryCamera
                 var fs = new FileStream("C:\\Fendevo 5\\temp\\NewCameraBrillanceBG.bmp", FileMode.Open, FileAccess.Read)
                 )
             {
-                imgSource = new Bitmap(Image.FromStream(fs));
+                imgSource = BitmapManager.copyFromStream(fs);
             }
             Bitmap smallerIMage = BitmapManager.resizeImage(imgSource, orginal_width, orginal_height);
 
