@@ -155,6 +155,16 @@ namespace ALRELIAGP.Tests
             return bmp;
         }
 
+        /// <summary>The image as a bitmap file, to tell whether two images are the same.</summary>
+        public static byte[] Pixels(Image image)
+        {
+            using (MemoryStream stream = new MemoryStream())
+            {
+                image.Save(stream, System.Drawing.Imaging.ImageFormat.Bmp);
+                return stream.ToArray();
+            }
+        }
+
         /// <summary>Captures a stone as the capture screen saves it (here and for the registry).</summary>
         public static GPRecord Capture(string stone, string location, Bitmap image)
         {

@@ -83,6 +83,11 @@ namespace ALRELIAGP.Tests
             camera.ChangeCameraDevice(false);
             Image img180 = Fendevo(weight);
             camera.ChangeCameraDevice(true);
+            return Saved(img0, img180, weight, stock);
+        }
+
+        private static string Saved(Image img0, Image img180, decimal weight, string stock = null)
+        {
             stock = stock ?? NewName("SR");
             DataManager.SaveRecord(ContextManager.CurrentUser, stock, img0, img180, round, (Bitmap)img0, "", 0, "", weight, 6.5m, 6.4m, 4.0m,
                 Config.LocationCode, "SIM0001", "1.0", "host", "", false, "", "", 3, 500);
@@ -235,6 +240,73 @@ namespace ALRELIAGP.Tests
                 Find<TextBox>(form, "stoneNumbertextBox2").Text = other;
                 Find<Button>(form, "btnVerify").PerformClick();
                 Assert.Equal("Fail", Find<Label>(form, "matchResultLabel").Text);
+
+                // FBI1 asks no registry: a global lookup there finds nothing, not the last pair.
+                string location = Config.LocationCode;
+                Config.LocationCode = "FBI1";
+                try
+                {
+                    Find<CheckBox>(form, "chkUseGlobalDB2").Checked = true;
+                    Assert.Equal(new[] { "Fendevo data not found for stone number# " + other },
+                        AdminScreens.ClosingMessageBoxes(() => Find<Button>(form, "btnVerify").PerformClick()));
+                    Find<CheckBox>(form, "chkUseGlobalDB").Checked = true;
+                    Assert.Equal(new[] { "Fendevo data not found for stone number# " + first },
+                        AdminScreens.ClosingMessageBoxes(() => Find<Button>(form, "btnVerify").PerformClick()));
+                }
+                finally
+                {
+                    Config.LocationCode = location;
+                }
+            }
+        }
+
+        [Fact]
+        public void CompareShowsThePairOfImagesThatMatchedBest()
+        {
+            Bitmap[] images = { AdminScreens.SpotImage(11), AdminScreens.SpotImage(12), AdminScreens.SpotImage(13) };
+            string first = Saved(images[0], null, 1m);
+            string firstAt180 = Saved(images[1], images[0], 1m);
+            string firstAt0 = Saved(images[0], images[2], 1m);
+            using (CompareFendevo form = new CompareFendevo())
+            {
+                form.Show();
+                // The first record's 0 degree image against the second's 180 degree image, then its
+                // 180 degree image against the second's 0 degree image: both pictures show that image.
+                foreach (string[] pair in new[] { new[] { first, firstAt180 }, new[] { firstAt180, firstAt0 } })
+                {
+                    Find<TextBox>(form, "stoneNumbertextBox").Text = pair[0];
+                    Find<TextBox>(form, "stoneNumbertextBox2").Text = pair[1];
+                    Find<Button>(form, "btnVerify").PerformClick();
+                    Assert.Equal("100%", Find<Label>(form, "matchPercLabel").Text);
+                    Assert.Equal(AdminScreens.Pixels(Find<PictureBox>(form, "pictureBox2").Image), AdminScreens.Pixels(Find<PictureBox>(form, "pictureBox1").Image));
+                }
+            }
+        }
+
+        [Fact]
+        public void JewelrySearchListsAStoneOnceThoughItsCertificateHasSeveralDatedRows()
+        {
+            string stock = SavedStone(NewName("STONE-"), 0.6m);
+            string item = NewName("JW");
+            using (SqlConnection con = new SqlConnection(ConfigurationManager.AppSettings["ImportConnectionString"]))
+            using (SqlCommand cmd = new SqlCommand("INSERT INTO g_diamond (certnumber, barcode, JewelryItem, shape, weight, date_modified) VALUES (@cert, @barcode, @item, 'RB', 0.6, @date)", con))
+            {
+                con.Open();
+                cmd.Parameters.AddWithValue("@cert", new Random().Next(1000000, 9999999));
+                cmd.Parameters.AddWithValue("@barcode", stock);
+                cmd.Parameters.AddWithValue("@item", item);
+                cmd.Parameters.AddWithValue("@date", DateTime.Now.AddDays(-1));
+                cmd.ExecuteNonQuery();
+                cmd.Parameters["@date"].Value = DateTime.Now;
+                cmd.ExecuteNonQuery();
+            }
+            Control panel;
+            using (Form form = SearchScreen(out panel))
+            {
+                Find<ComboBox>(panel, "searchTypeComboBox").SelectedIndex = 1;
+                Find<TextBox>(panel, "stoneNumberTextBox").Text = item;
+                Find<Button>(panel, "findButton").PerformClick();
+                Assert.Equal(stock, Assert.Single(Results(panel)).StoneNumber);
             }
         }
 

@@ -433,8 +433,9 @@ namespace ALRELIA.GP.Main.Custom_Controls
                 while (reader.Read())
                 {
                     string barcode = reader["barcode"].ToString();
-                    // A barcode is kept only if DataManager already holds a GP record for it.
-                    if (DataManager.GetGPRecord(barcode) != null)
+                    // A barcode is kept only if DataManager already holds a GP record for it, and
+                    // only once, however many dated rows or certificates list it.
+                    if (DataManager.GetGPRecord(barcode) != null && !barcodes.Contains(barcode))
                     {
                         barcodes.Add(reader["barcode"].ToString());
                     }
@@ -470,8 +471,7 @@ namespace ALRELIA.GP.Main.Custom_Controls
 
                     SourceItem dbItem = new SourceItem((Bitmap)image, nbNeurons, rawRays, rawShadows, avgNbBlocks8, rawAngles);
 
-                    // Keyed by stone number. Add throws if the same barcode arrives from more than
-                    // one certificate row.
+                    // Keyed by stone number; each barcode is listed once.
                     dict_All.Add(stone, dbItem);
 
                     if (reader["Image2"] != null && reader["Image2"].ToString() != "")
@@ -603,6 +603,9 @@ namespace ALRELIA.GP.Main.Custom_Controls
                 resultsBindingSource.DataSource = null;
 
                 Application.DoEvents();
+
+                // Every search below scores the live 0° image, but deep mining may choose the 180°.
+                imageused = 0;
 
 
 
@@ -939,7 +942,9 @@ namespace ALRELIA.GP.Main.Custom_Controls
             }
             catch (Exception e)
             {
-                return true;
+                Logging.LogException(e);
+                MessageBox.Show("Error encountered during Search!\r\n" + e.Message, "Search", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return false;
             }
         }//  function DoSearch        
 

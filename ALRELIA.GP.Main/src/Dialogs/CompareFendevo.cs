@@ -94,6 +94,7 @@ namespace ALRELIA.GP.Main.Dialogs
                     if (cmbStoneIDtype.SelectedItem != null && cmbStoneIDtype.SelectedItem.ToString().Contains("ALRELIA") == true)
                         idtype = IDType.ALRELIACert; 
                     
+                     gpRecord = null;
                      if (Config.LocationCode != "FBI1")
                      {
                          gpRecord = WSManager.GetGPRecord(stoneNumbertextBox.Text.Trim(), idtype);
@@ -145,6 +146,7 @@ namespace ALRELIA.GP.Main.Dialogs
                     if (cmbStoneIDtype2.SelectedItem != null && cmbStoneIDtype2.SelectedItem.ToString().Contains("ALRELIA") == true)
                         idtype = IDType.ALRELIACert; 
                     
+                     gpRecord2 = null;
                      if (Config.LocationCode != "FBI1")
                      {
                          gpRecord2 = WSManager.GetGPRecord(stoneNumbertextBox2.Text.Trim(), idtype);
@@ -359,16 +361,16 @@ namespace ALRELIA.GP.Main.Dialogs
                 retScore = score_180_vs_0;
                 retsrcItem = srcItem180;
                 retDBItem = dbItem;
-                pictureBox2.Image = gpRecord2.GpImage;
-                pictureBox1.Image = gpRecord.GpImage2;
+                pictureBox2.Image = gpRecord2.GpImage2;
+                pictureBox1.Image = gpRecord.GpImage;
             }
             else if (Result.Verify_VS == "0_vs_180")
             {
                 retScore = score_0_vs_180;
                 retsrcItem = srcItem;
                 retDBItem = dbItem180;
-                pictureBox2.Image = gpRecord2.GpImage2;
-                pictureBox1.Image = gpRecord.GpImage;
+                pictureBox2.Image = gpRecord2.GpImage;
+                pictureBox1.Image = gpRecord.GpImage2;
             }
             else if (Result.Verify_VS == "180_vs_180")
             {
