@@ -225,6 +225,43 @@ namespace ALRELIAGP.Tests
             }
         }
 
+        [Fact]
+        public void RepairKeepsTheFirstFingerprintWhenThe180ImageIsTakenAgain()
+        {
+            string stage = ConfigurationManager.AppSettings["SimulatedStageFile"];
+            OnStage(NewName("STONE-"));
+            string ticket = NewName("R");
+            Control panel;
+            using (Form host = Screen("Repair.Repair", out panel, aligner, camera, capture, device, lp, new ICImagingControl(), new ICImagingControl()))
+            {
+                Find<TextBox>(panel, "txtTicketNum").Text = ticket;
+                ComboBox shapes = Find<ComboBox>(panel, "shapeComboBox");
+                shapes.SelectedItem = shapes.Items.Cast<ShapeObject>().First(s => s.ShapeName == "Oval Modified Brilliant");
+                Find<TextBox>(panel, "weightTextBox").Text = "1.5";
+                // The laser goes off once the first image is taken, so the 180 image is not.
+                object search = panel.GetType().GetField("searchControl", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(panel);
+                FieldInfo firstImage = search.GetType().GetField("gpImage_Zero", BindingFlags.Instance | BindingFlags.NonPublic);
+                System.Threading.Thread laserOff = new System.Threading.Thread(() =>
+                {
+                    while (firstImage.GetValue(search) == null)
+                        System.Threading.Thread.Sleep(5);
+                    Settings.LaserOn = false;
+                });
+                laserOff.Start();
+                Assert.Empty(Run(() => Click(panel, "toolStripButton_Capture")));
+                laserOff.Join();
+                Assert.Equal("Capture second Image", ((ToolStripItem)panel.GetType().GetField("toolStripButton_Capture").GetValue(panel)).Text);
+
+                // Another view of the stone for the second image, so that the two differ.
+                File.WriteAllText(stage, NewName("STONE-"));
+                Assert.Empty(Run(() => Click(panel, "toolStripButton_Capture")));
+                Assert.Empty(Run(() => Click(panel, "toolStripButton_Save")));
+                GPRecord record = DataManager.GetGPRecord(ticket);
+                Assert.NotNull(record.GpImage2);
+                Assert.NotEqual(AdminScreens.Pixels(record.GpImage), AdminScreens.Pixels(record.GpImage2));
+            }
+        }
+
         [Theory]
         [InlineData(true)]
         [InlineData(false)]

@@ -453,9 +453,11 @@ namespace ALRELIA.GP.Main.Features.Repair
                         m_CameraManager.ChangeCameraDevice(true);
                         // A null 180 image leaves the control waiting for the second image, and
                         // the next Capture click goes to second_image_button_Click. Returning here
-                        // also skips the POST_CAPTURE switch and stream mode at the end.
+                        // also skips the POST_CAPTURE switch and stream mode at the end. The
+                        // first image waits in the picture box, which Save stores and prints.
                         if (gpImg180 == null)
                         {
+                            gpPictureBox.Image = img;
                             toolStripButton_Capture.Text = "Capture second Image";
                             m_capture_second_img = true;
                             return;
@@ -1147,9 +1149,7 @@ namespace ALRELIA.GP.Main.Features.Repair
                 return;
             }
             searchControl.setImage_180((System.Drawing.Bitmap)gpImg180);
-            // The 180 image replaces the first image in the picture box, which is the image Save
-            // stores and prints.
-            gpPictureBox.Image = gpImg180;
+            // The first image stays in the picture box, which is the image Save stores and prints.
             lblSimulantMsg.Text = simulant_flag;
             System.Threading.Thread.Sleep(1000);
             if (checkBox_AutoSearch.Checked)
