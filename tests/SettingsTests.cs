@@ -1,3 +1,5 @@
+using System.IO;
+using System.Runtime.Serialization;
 using ALRELIA.GP.gpConfig;
 using ALRELIA.GP.Web.SolreNo;
 using Xunit;
@@ -26,6 +28,22 @@ namespace ALRELIAGP.Tests
             Assert.True(WSHelper.VerifyMd5Hash("TST1|12345", hash.ToUpperInvariant()));
             Assert.False(WSHelper.VerifyMd5Hash("TST1|12346", hash));
             Assert.False(WSHelper.VerifyMd5Hash("TST1|12345", null));
+        }
+
+        [Fact]
+        public void ConfigurationContractCarriesItsSettings()
+        {
+            DataContractSerializer serializer = new DataContractSerializer(typeof(GPConfigInfo));
+            using (MemoryStream stream = new MemoryStream())
+            {
+                serializer.WriteObject(stream, new GPConfigInfo { LocationCode = "NY02", PowerLevel = 500, DoLPAfterCapture = true, MountedAdjustmentFactor = 1.25m });
+                stream.Position = 0;
+                GPConfigInfo read = (GPConfigInfo)serializer.ReadObject(stream);
+                Assert.Equal("NY02", read.LocationCode);
+                Assert.Equal(500, read.PowerLevel);
+                Assert.True(read.DoLPAfterCapture);
+                Assert.Equal(1.25m, read.MountedAdjustmentFactor);
+            }
         }
     }
 }
