@@ -86,10 +86,10 @@ namespace ALRELIAGP.Tests
             return Saved(img0, img180, weight, stock);
         }
 
-        private static string Saved(Image img0, Image img180, decimal weight, string stock = null)
+        private static string Saved(Image img0, Image img180, decimal weight, string stock = null, ShapeObject shape = null)
         {
             stock = stock ?? NewName("SR");
-            DataManager.SaveRecord(ContextManager.CurrentUser, stock, img0, img180, round, (Bitmap)img0, "", 0, "", weight, 6.5m, 6.4m, 4.0m,
+            DataManager.SaveRecord(ContextManager.CurrentUser, stock, img0, img180, shape ?? round, (Bitmap)img0, "", 0, "", weight, 6.5m, 6.4m, 4.0m,
                 Config.LocationCode, "SIM0001", "1.0", "host", "", false, "", "", 3, 500);
             return stock;
         }
@@ -280,6 +280,55 @@ namespace ALRELIAGP.Tests
                     Assert.Equal("100%", Find<Label>(form, "matchPercLabel").Text);
                     Assert.Equal(AdminScreens.Pixels(Find<PictureBox>(form, "pictureBox2").Image), AdminScreens.Pixels(Find<PictureBox>(form, "pictureBox1").Image));
                 }
+            }
+        }
+
+        [Fact]
+        public void CompareAfterAFallbackSearchScoresTheLiveImageThatWasSearched()
+        {
+            ShapeObject oval = DataManager.GetShapeObjects().Find(s => s.ShapeName == "Oval Modified Brilliant");
+            decimal weight = 5m + new Random().Next(1, 499) * 2 / 1000m;
+            OnStage(NewName("STONE-"));
+            double score = 0;
+            string message = "";
+            int power = 0;
+            Image img0 = device.Fendevo(oval.ShapeName, oval.ShapeCatName, ref score, ref message, ref power, (double)weight);
+            camera.ChangeCameraDevice(false);
+            Image img180 = device.Fendevo(oval.ShapeName, oval.ShapeCatName, ref score, ref message, ref power, (double)weight);
+            camera.ChangeCameraDevice(true);
+            // The stone's 180 degree view stored at the weight, its 0 degree view a little heavier.
+            Saved(img180, null, weight, null, oval);
+            string heavier = Saved(img0, null, weight + 0.002m, null, oval);
+            Control panel;
+            using (Form form = SearchScreen(out panel))
+            {
+                Find<ComboBox>(panel, "shapeComboBox").SelectedItem = oval;
+                Find<TextBox>(panel, "weightTextBox").Text = weight.ToString();
+                Find<Button>(panel, "captureButton").PerformClick();
+                // At the exact weight the live 180 degree image matches best; at a weight no stone
+                // has, the fallback search scores the live 0 degree image, and so must Compare.
+                Find<Button>(panel, "findButton").PerformClick();
+                Find<TextBox>(panel, "weightTextBox").Text = (weight + 0.001m).ToString();
+                Find<Button>(panel, "findButton").PerformClick();
+                List<DisplayItem> rows = Results(panel);
+                int row = rows.FindIndex(r => r.StoneNumber == heavier);
+                Assert.True(Percent(rows[row]) >= Settings.MinMatchPercentage, rows[row].MatchPerc);
+                string compared = null;
+                using (System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 100 })
+                {
+                    timer.Tick += (s, e) =>
+                    {
+                        foreach (CompareDialog dialog in Application.OpenForms.OfType<CompareDialog>().ToList())
+                        {
+                            compared = Find<Label>(dialog, "scoreLabel").Text;
+                            dialog.Close();
+                        }
+                    };
+                    timer.Start();
+                    DataGridView grid = Find<DataGridView>(panel, "findDataGridView");
+                    typeof(DataGridView).GetMethod("OnCellContentClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(grid, new object[] { new DataGridViewCellEventArgs(10, row) });
+                }
+                Assert.True(int.Parse(compared.TrimEnd('%')) >= Settings.MinMatchPercentage, compared);
             }
         }
 
