@@ -121,6 +121,29 @@ namespace ALRELIAGP.Tests
             return int.Parse(item.MatchPerc.TrimEnd('%'));
         }
 
+        /// <summary>
+        /// Clicks the grid's cell and gives back the named label of each comparison dialog that
+        /// the click opens, closing it.
+        /// </summary>
+        private static List<string> OpenedComparisons(DataGridView grid, int column, int row, string label)
+        {
+            List<string> opened = new List<string>();
+            using (System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 100 })
+            {
+                timer.Tick += (s, e) =>
+                {
+                    foreach (CompareDialog dialog in Application.OpenForms.OfType<CompareDialog>().ToList())
+                    {
+                        opened.Add(Find<Label>(dialog, label).Text);
+                        dialog.Close();
+                    }
+                };
+                timer.Start();
+                typeof(DataGridView).GetMethod("OnCellContentClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(grid, new object[] { new DataGridViewCellEventArgs(column, row) });
+            }
+            return opened;
+        }
+
         [Fact]
         public void SearchByStockNumberListsTheSavedStoneWithItsDetails()
         {
@@ -220,21 +243,7 @@ namespace ALRELIAGP.Tests
                 Assert.True(int.Parse(Find<Label>(form, "matchPercLabel").Text.TrimEnd('%')) >= DataManager.get_Thresholds("Round", MatchingType.OldShape, false, false));
 
                 // The grid's "View Match" button opens the comparison of its row's pair.
-                List<string> opened = new List<string>();
-                using (System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 100 })
-                {
-                    timer.Tick += (s, e) =>
-                    {
-                        foreach (CompareDialog dialog in Application.OpenForms.OfType<CompareDialog>().ToList())
-                        {
-                            opened.Add(Find<Label>(dialog, "srcLabel").Text);
-                            dialog.Close();
-                        }
-                    };
-                    timer.Start();
-                    DataGridView grid = Find<DataGridView>(form, "AllImagesVerifyResult");
-                    typeof(DataGridView).GetMethod("OnCellContentClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(grid, new object[] { new DataGridViewCellEventArgs(4, 0) });
-                }
+                List<string> opened = OpenedComparisons(Find<DataGridView>(form, "AllImagesVerifyResult"), 4, 0, "srcLabel");
                 Assert.StartsWith("Stock #: " + again, opened.Single());
 
                 Find<TextBox>(form, "stoneNumbertextBox2").Text = other;
@@ -313,21 +322,7 @@ namespace ALRELIAGP.Tests
                 List<DisplayItem> rows = Results(panel);
                 int row = rows.FindIndex(r => r.StoneNumber == heavier);
                 Assert.True(Percent(rows[row]) >= Settings.MinMatchPercentage, rows[row].MatchPerc);
-                string compared = null;
-                using (System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 100 })
-                {
-                    timer.Tick += (s, e) =>
-                    {
-                        foreach (CompareDialog dialog in Application.OpenForms.OfType<CompareDialog>().ToList())
-                        {
-                            compared = Find<Label>(dialog, "scoreLabel").Text;
-                            dialog.Close();
-                        }
-                    };
-                    timer.Start();
-                    DataGridView grid = Find<DataGridView>(panel, "findDataGridView");
-                    typeof(DataGridView).GetMethod("OnCellContentClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(grid, new object[] { new DataGridViewCellEventArgs(10, row) });
-                }
+                string compared = OpenedComparisons(Find<DataGridView>(panel, "findDataGridView"), 10, row, "scoreLabel").Single();
                 Assert.True(int.Parse(compared.TrimEnd('%')) >= Settings.MinMatchPercentage, compared);
             }
         }

@@ -100,6 +100,14 @@ namespace ALRELIAGP.Tests
             Find<TextBox>(panel, "weightTextBox").Text = weight;
         }
 
+        private static void EnterTicket(Control panel, string ticket, string shape, string weight)
+        {
+            Find<TextBox>(panel, "txtTicketNum").Text = ticket;
+            ComboBox shapes = Find<ComboBox>(panel, "shapeComboBox");
+            shapes.SelectedItem = shapes.Items.Cast<ShapeObject>().First(s => s.ShapeName == shape);
+            Find<TextBox>(panel, "weightTextBox").Text = weight;
+        }
+
         /// <summary>The results of the verifications stored for the stone number, oldest first.</summary>
         private static List<string> Verifications(string stock)
         {
@@ -206,10 +214,7 @@ namespace ALRELIAGP.Tests
             Control panel;
             using (Form host = Screen("Repair.Repair", out panel, aligner, camera, capture, device, lp, new ICImagingControl(), new ICImagingControl()))
             {
-                Find<TextBox>(panel, "txtTicketNum").Text = ticket;
-                ComboBox shapes = Find<ComboBox>(panel, "shapeComboBox");
-                shapes.SelectedItem = shapes.Items.Cast<ShapeObject>().First(s => s.ShapeName == round.ShapeName);
-                Find<TextBox>(panel, "weightTextBox").Text = "2.05";
+                EnterTicket(panel, ticket, round.ShapeName, "2.05");
                 Assert.Empty(Run(() => Click(panel, "toolStripButton_Capture")));
                 Assert.Empty(Run(() => Click(panel, "toolStripButton_Save")));
 
@@ -234,10 +239,7 @@ namespace ALRELIAGP.Tests
             Control panel;
             using (Form host = Screen("Repair.Repair", out panel, aligner, camera, capture, device, lp, new ICImagingControl(), new ICImagingControl()))
             {
-                Find<TextBox>(panel, "txtTicketNum").Text = ticket;
-                ComboBox shapes = Find<ComboBox>(panel, "shapeComboBox");
-                shapes.SelectedItem = shapes.Items.Cast<ShapeObject>().First(s => s.ShapeName == "Oval Modified Brilliant");
-                Find<TextBox>(panel, "weightTextBox").Text = "1.5";
+                EnterTicket(panel, ticket, "Oval Modified Brilliant", "1.5");
                 // The laser goes off once the first image is taken, so the 180 image is not.
                 object search = panel.GetType().GetField("searchControl", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(panel);
                 FieldInfo firstImage = search.GetType().GetField("gpImage_Zero", BindingFlags.Instance | BindingFlags.NonPublic);
